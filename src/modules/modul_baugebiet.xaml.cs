@@ -39,6 +39,7 @@ namespace folgekostenrechner.modules
         public modul_baugebiet()
         {
             InitializeComponent();
+            DataContext = inputdata; // the inp_ controls bind two-way to the InputData properties of the same name
             // The bound is the settlement-phase period plus one year. For example, 30 becomes 31,
             // so an entry of 31 years still passes but 32 does not.
             this.betrachtungszeitraum = this.inputdata.betrachtungszeitraum_siedlungsphase + 1;

@@ -30,6 +30,7 @@ namespace folgekostenrechner.modules
         public modul_kommune()
         {
             InitializeComponent();
+            DataContext = inputdata; // the inp_ controls bind two-way to the InputData properties of the same name
         }
 
         //checks if enter is pressed => gos to next TextBox like tab button

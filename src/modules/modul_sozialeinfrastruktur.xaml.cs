@@ -26,6 +26,7 @@ namespace folgekostenrechner.modules
         public modul_sozialeinfrastruktur()
         {
             InitializeComponent();
+            DataContext = inputdata; // the inp_ controls bind two-way to the InputData properties of the same name
         }
 
         //keyboard control

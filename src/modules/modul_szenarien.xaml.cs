@@ -30,6 +30,7 @@ namespace folgekostenrechner.modules
        public modul_szenarien()
         {
             InitializeComponent();
+            DataContext = inputdata; // the inp_ controls bind two-way to the InputData properties of the same name
         }
 
        /// <summary>
