@@ -17,9 +17,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
-using folgekostenrechner.includes;
-using folgekostenrechner.form;
-using folgekostenrechner.dialog;
 
 namespace folgekostenrechner.modules
 {

@@ -37,7 +37,7 @@ namespace folgekostenrechner.modules
             Style styleMenu = this.FindResource("lbl_analysedetails_menu_selected_style") as Style;
             usrctrl_analysedetails.lbl_analysedetails_menu_demographie.Style = styleMenu;
             usrctrl_analyseuebersicht.showdetailsEvent += new folgekostenrechner.analyseuebersicht.EventDelegateShowdetails(showszenariodetails);
-            usrctrl_analysedetails.showuebersichtEvent += new folgekostenrechner.analysedetails.EventDelegateShowuebersicht(showszenariouebersicht);
+            usrctrl_analysedetails.showuebersichtEvent += new folgekostenrechner.modules.analysedetails.EventDelegateShowuebersicht(showszenariouebersicht);
             // The settlement phase length is passed into the input data at startup, so later
             // calculations start from 24 periods.
             inputdata.betrachtungszeitraum_siedlungsphase = this.betrachtungszeitraum_siedlungsphase;

@@ -36,10 +36,10 @@ namespace folgekostenrechner.modules.analyse
             this.diagramm.Legends[2].IsDockedInsideChartArea = false;
 
             // PaletteCustomColors only takes effect when Palette is None. setcolorsrlp must run
-            // first to fill colors_rlp.
+            // first to fill colors_galbevik.
             this.diagramm.Palette = ChartColorPalette.None;
             chartmethods.setcolorsrlp();
-            this.diagramm.PaletteCustomColors = chartmethods.colors_rlp;
+            this.diagramm.PaletteCustomColors = chartmethods.colors_galbevik;
 
 
             // Auto-fit is turned off so the labels keep a fixed 9 pt font and do not shrink or
