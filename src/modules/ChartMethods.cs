@@ -689,7 +689,7 @@ namespace folgekostenrechner.modules
                 {
                     if ((i - entwicklungsdauer_erw) % 5 == 0)
                     {
-                        charseries[5].Points.AddXY(data[0][i], data[3][i]);
+                        charseries[5].Points.AddXY(data[0][i], data[5][i]);
                         charseries[3].Points[i].IsValueShownAsLabel = true;
                     }
                     i--;
