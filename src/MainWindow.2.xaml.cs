@@ -130,13 +130,6 @@ public partial class MainWindow : Window
       // Nothing changed in any module, so the application shuts down without asking.
       System.Windows.Application.Current.Shutdown();
     }
-    private modules.InputData inputdata;
-    private modules.SuggestData suggestdata;
-    pdfexport pdfexportfenster;
-  internal modules.modul_kommune modulkommune;
-  internal modules.modul_baugebiet modulbaugebiet;
-  internal modules.modul_sozialeinfrastruktur modulsozialeinfrastruktur;
-  internal modules.modul_szenarien modulszenarien;
     private void inputdata_initiation() {
       // The name fields, such as the municipality name and the building area name, also start as
       // "0" rather than empty.

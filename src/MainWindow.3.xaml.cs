@@ -268,6 +268,71 @@ namespace folgekostenrechner
                 navigation_kommune(lbl_Kommune, new EventArgs());
                 navigation_sub(lbl_Kommune_sub1);
             }
+            /// <summary>
+            /// The top-row save: commits the input being edited (focus to the hidden label, as
+            /// before the other saves) and asks where to save.
+            /// </summary>
+            private void savefile_send()
+            {
+                FocusManager.SetFocusedElement(this, lbl_inv_controllabel);
+                savefile_select();
+            }
+
+            /// <summary>
+            /// Resets the four input modules and inputdata to a new file's state: every text box
+            /// and slider is emptied and the two combo boxes without a default are cleared, then
+            /// inputdata_initiation and setdefaultvalues set the start values as at program start.
+            /// </summary>
+            private void reset()
+            {
+                foreach (DependencyObject modul in new DependencyObject[] { modulkommune, modulbaugebiet, modulsozialeinfrastruktur, modulszenarien })
+                {
+                    resetinputs(modul);
+                }
+                modulkommune.inp_verwaltungsstruktur.SelectedIndex = -1;
+                modulbaugebiet.inp_bebauungsdichte_combobox.SelectedIndex = -1;
+                // setdefaultvalues shows the linear curve marker; the other two are hidden here.
+                foreach (Image marker in new Image[] { modulszenarien.img_a_graph_logarithmisch_selected, modulszenarien.img_b_graph_logarithmisch_selected, modulszenarien.img_c_graph_logarithmisch_selected, modulszenarien.img_a_graph_logistisch_selected, modulszenarien.img_b_graph_logistisch_selected, modulszenarien.img_c_graph_logistisch_selected })
+                {
+                    marker.Visibility = Visibility.Hidden;
+                }
+                // No cost estimate is edited in a new file: edit buttons normal, cost fields locked.
+                foreach (Image btn in new Image[] { modulszenarien.img_btn_editkosten_a_kinderkrippe, modulszenarien.img_btn_editkosten_a_kiga, modulszenarien.img_btn_editkosten_a_grundschule, modulszenarien.img_btn_editkosten_b_kinderkrippe, modulszenarien.img_btn_editkosten_b_kiga, modulszenarien.img_btn_editkosten_b_grundschule, modulszenarien.img_btn_editkosten_c_kinderkrippe, modulszenarien.img_btn_editkosten_c_kiga, modulszenarien.img_btn_editkosten_c_grundschule })
+                {
+                    btn.Style = this.FindResource("img_btn_edit_style") as Style;
+                }
+                foreach (TextBox kosten in new TextBox[] { modulszenarien.inp_a_kinderkrippe_kostenansatzerweiterungsmassnahmen, modulszenarien.inp_a_kiga_kostenansatzerweiterungsmassnahmen, modulszenarien.inp_a_grundschule_kostenansatzerweiterungsmassnahmen, modulszenarien.inp_b_kinderkrippe_kostenansatzerweiterungsmassnahmen, modulszenarien.inp_b_kiga_kostenansatzerweiterungsmassnahmen, modulszenarien.inp_b_grundschule_kostenansatzerweiterungsmassnahmen, modulszenarien.inp_c_kinderkrippe_kostenansatzerweiterungsmassnahmen, modulszenarien.inp_c_kiga_kostenansatzerweiterungsmassnahmen, modulszenarien.inp_c_grundschule_kostenansatzerweiterungsmassnahmen })
+                {
+                    kosten.IsEnabled = false;
+                }
+                inputdata_initiation();
+                setdefaultvalues();
+                txt_head_baugebietname.Text = "";
+                txt_head_loadedinfo.Text = "";
+                // As after a load: every value was replaced, so the analysis is computed anew.
+                modulkommune.valueschanged = true;
+                modulbaugebiet.valueschanged = true;
+                modulsozialeinfrastruktur.valueschanged = true;
+                modulszenarien.valueschanged = true;
+            }
+            private void resetinputs(DependencyObject parent)
+            {
+                foreach (object child in LogicalTreeHelper.GetChildren(parent))
+                {
+                    if (child is TextBox)
+                    {
+                        (child as TextBox).Text = "";
+                    }
+                    if (child is Slider)
+                    {
+                        (child as Slider).Value = 0;
+                    }
+                    if (child is DependencyObject)
+                    {
+                        resetinputs(child as DependencyObject);
+                    }
+                }
+            }
             private void loadfile_send()
             {
                 // Follows the same prompt and save-then-continue flow as newfile_send.
@@ -317,6 +382,32 @@ namespace folgekostenrechner
                 }
                 Style loadstylestd = FindResource("img_btn_laden_toprow_style") as Style;
                 img_btn_laden_toprow.Style = loadstylestd;
+            }
+
+            /// <summary>
+            /// Save dialog for .xml, then savefile. A cancelled dialog clears procedefilechange, so
+            /// the callers keep the current data instead of going on to a new or loaded file.
+            /// </summary>
+            private void savefile_select()
+            {
+                Style savestyle = FindResource("img_btn_speichern_toprow_open_style") as Style;
+                img_btn_speichern_toprow.Style = savestyle;
+                Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog();
+                dlg.DefaultExt = ".xml";
+                dlg.Filter = "XML-Dateien (.xml)|*.xml";
+                bool? result = dlg.ShowDialog();
+                if (result == true)
+                {
+                    string filename = dlg.FileName;
+                    FileInfo DocumentInfo = new FileInfo(filename);
+                    savefile(filename, DocumentInfo);
+                }
+                else
+                {
+                    procedefilechange = false;
+                }
+                Style savestylestd = FindResource("img_btn_speichern_toprow_style") as Style;
+                img_btn_speichern_toprow.Style = savestylestd;
             }
         #endregion
     }

@@ -21,6 +21,8 @@ namespace folgekostenrechner
         /// </summary>
         private modules.generalmethods generalmethods = new modules.generalmethods();
         private modules.InputData inputdata = new modules.InputData();
+        //loaded input file
+        private System.Xml.Linq.XDocument inputdatafile;
         private modules.ConstantData constantdata = new modules.ConstantData();
         private modules.InfoData infodata = new modules.InfoData();
         //suggest data
@@ -1188,11 +1190,11 @@ namespace folgekostenrechner
             modulsozialeinfrastruktur.inputEvent += showinfoandsuggestion;
             modulszenarien.inputEvent += showinfoandsuggestion;
 
-            // Validation on focus loss is wired for the kommune, baugebiet and
-            // sozialeinfrastruktur modules.
+            // Validation on focus loss is wired for all four input modules.
             modulkommune.inputlosingfocusEvent += showinputvalidation;
             modulbaugebiet.inputlosingfocusEvent += showinputvalidation;
             modulsozialeinfrastruktur.inputlosingfocusEvent += showinputvalidation;
+            modulszenarien.inputlosingfocusEvent += showinputvalidation;
 
             modulbaugebiet.baugebietnameEvent += setbaugebietname;
 
