@@ -112,7 +112,7 @@ namespace folgekostenrechner.modules
             table1.AddCell(celline);
 
 
-            Font font = new Font(Font.FontFamily.HELVETICA, 6, Font.ITALIC);
+            Font font = new Font(Font.HELVETICA, 6, Font.ITALIC);
             PdfPCell hinweiscell = new PdfPCell(new Phrase("KK = Kinderkrippe, KG = Kindergarten, GS = Grundschule", font));
             hinweiscell.Colspan = 3;
             hinweiscell.BackgroundColor = new BaseColor(250, 250, 250);
@@ -297,17 +297,23 @@ namespace folgekostenrechner.modules
             // The scenario label spans two rows so it sits beside both of its hint cells, Analyse
             // and Cashflow, in the wide second column. Each scenario therefore needs exactly two
             // hint cells after its label.
-            hinweistable.AddCell(create_cell_uebersicht_szenariolabel("A", true, false)).Rowspan = 2;
+            PdfPCell cell_szenariolabel_a = create_cell_uebersicht_szenariolabel("A", true, false);
+            cell_szenariolabel_a.Rowspan = 2;
+            hinweistable.AddCell(cell_szenariolabel_a);
             hinweistable.AddCell(create_cell_uebersicht_hinweise("a", "Statische/Dynamische Analyse", false));
             hinweistable.AddCell(create_cell_uebersicht_hinweise("a", "Cashflow", false));
 
-            hinweistable.AddCell(create_cell_uebersicht_szenariolabel("B", true, false)).Rowspan = 2;
+            PdfPCell cell_szenariolabel_b = create_cell_uebersicht_szenariolabel("B", true, false);
+            cell_szenariolabel_b.Rowspan = 2;
+            hinweistable.AddCell(cell_szenariolabel_b);
             hinweistable.AddCell(create_cell_uebersicht_hinweise("b", "Statische/Dynamische Analyse", false));
             hinweistable.AddCell(create_cell_uebersicht_hinweise("b", "Cashflow", false));
 
             // Scenario C is the last block, so its label and its final hint cell get the bottom
             // border that closes the table.
-            hinweistable.AddCell(create_cell_uebersicht_szenariolabel("C", true, true)).Rowspan = 2;
+            PdfPCell cell_szenariolabel_c = create_cell_uebersicht_szenariolabel("C", true, true);
+            cell_szenariolabel_c.Rowspan = 2;
+            hinweistable.AddCell(cell_szenariolabel_c);
             hinweistable.AddCell(create_cell_uebersicht_hinweise("c", "Statische/Dynamische Analyse", false));
             // Only this last hint passes borderbottom true. The other hint cells rely on the next
             // row's top border.
@@ -396,7 +402,7 @@ namespace folgekostenrechner.modules
         private PdfPCell create_cell_uebersicht_header(string content)
         {
             // Header font: 12 pt bold in dark grey on a light grey background.
-            Font fonti = new Font(Font.FontFamily.HELVETICA, 12, Font.BOLD, new BaseColor(80, 80, 80));
+            Font fonti = new Font(Font.HELVETICA, 12, Font.BOLD, new BaseColor(80, 80, 80));
 
             PdfPCell cell_header = new PdfPCell(new Phrase(content, fonti));
             cell_header.VerticalAlignment = Element.ALIGN_CENTER;
@@ -446,7 +452,7 @@ namespace folgekostenrechner.modules
             int fontstyle = Font.NORMAL;
             if (label) { fontstyle = Font.BOLD; }
             if (subrow) { fontsize = 7; }
-            Font fonti = new Font(Font.FontFamily.HELVETICA, fontsize, fontstyle);
+            Font fonti = new Font(Font.HELVETICA, fontsize, fontstyle);
 
             PdfPCell cell = new PdfPCell(new Phrase(content, fonti));
 
@@ -493,7 +499,7 @@ namespace folgekostenrechner.modules
         /// <returns></returns>
         private PdfPCell create_cell_uebersicht_szenariolabel(string content, bool label = false, bool borderbottom = false)
         {
-            Font fonti = new Font(Font.FontFamily.HELVETICA, 12, Font.BOLD);
+            Font fonti = new Font(Font.HELVETICA, 12, Font.BOLD);
 
             PdfPCell cell = new PdfPCell(new Phrase(content, fonti));
 
@@ -522,7 +528,7 @@ namespace folgekostenrechner.modules
         private PdfPCell create_cell_uebersicht_hinweise(string szenario, string subject, bool borderbottom = false)
         {
             //Hintergrundfarbe
-            BaseColor hintergrundfarbe = auxdata.colors_rlp_pdf[14];
+            BaseColor hintergrundfarbe = auxdata.colors_galbevik_pdf[14];
 
 
 
@@ -652,7 +658,7 @@ namespace folgekostenrechner.modules
                 
             }
 
-            Font fonti = new Font(Font.FontFamily.HELVETICA, 7, Font.NORMAL);
+            Font fonti = new Font(Font.HELVETICA, 7, Font.NORMAL);
             Paragraph parahinweise;
 
             PdfPCell cell_hinweise;

@@ -74,20 +74,20 @@ namespace folgekostenrechner.modules
             // Zeile 0
             
 
-            iTextSharp.text.Font font_title1 = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 18, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            iTextSharp.text.Font font_title1 = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 18, iTextSharp.text.Font.BOLD, BaseColor.Black);
             PdfPCell cell0 = new PdfPCell(new Phrase("Folgekostenanalyse" , font_title1));
             cell0.PaddingBottom = 8;
             cell0.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             cell0.BorderWidth = 0;
 
 
-            iTextSharp.text.Font font_title2 = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+            iTextSharp.text.Font font_title2 = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.NORMAL, BaseColor.Black);
             PdfPCell cell1 = new PdfPCell(new Phrase("des Baugebietes" , font_title2));
             cell1.PaddingBottom = 8;
             cell1.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             cell1.BorderWidth = 0;
 
-            iTextSharp.text.Font font_title3 = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 22, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            iTextSharp.text.Font font_title3 = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 22, iTextSharp.text.Font.BOLD, BaseColor.Black);
             PdfPCell cell2 = new PdfPCell(new Phrase("\"" + baugebietname + "\"", font_title3));
             cell2.PaddingBottom = 8;
             cell2.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
@@ -115,7 +115,7 @@ namespace folgekostenrechner.modules
 
 
 
-            iTextSharp.text.Font font_topheader = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, iTextSharp.text.Font.NORMAL);
+            iTextSharp.text.Font font_topheader = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.NORMAL);
 
             PdfPCell cell4 = new PdfPCell(new Phrase("Datum: " + DateTime.Today.ToString("dd.MM.yyyy"), font_topheader));
             cell4.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
@@ -255,7 +255,7 @@ namespace folgekostenrechner.modules
 
 
 
-            iTextSharp.text.Font font_legend = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL);
+            iTextSharp.text.Font font_legend = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL);
             PdfPCell cell_topimg1_imgchart = new PdfPCell(create_customlegend("Flächenverteilung", font_legend, 0f));
             cell_topimg1_imgchart.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
             cell_topimg1_imgchart.BorderWidth = 0;
@@ -317,10 +317,10 @@ namespace folgekostenrechner.modules
         // @label = Ausführung in Fett für spezielle Kategorien (true or false)
         private PdfPCell create_cell_toppage_generaldata(string content, bool label = false)
         {
-            iTextSharp.text.Font font_tableheader = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL);
+            iTextSharp.text.Font font_tableheader = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL);
             if (label == true)
             {
-                font_tableheader = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD);
+                font_tableheader = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD);
             }
 
 

@@ -17,13 +17,6 @@ namespace folgekostenrechner.modules
 {
     public partial class pdfexport : Window
     {
-        InputData inputdata;
-        modul_analyse analyse;
-
-
-        public string[] opts_aufsiedlungsverlauf { get; set; }
-        public string[] opts_ausbauvornehmen { get; set; }
-
         /// <summary>
         /// Builds the input pages for scenarios A, B and C. Each scenario has the same structure: a
         /// parameter table, then one impact table each for nurseries, kindergartens and primary

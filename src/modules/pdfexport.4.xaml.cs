@@ -33,10 +33,10 @@ namespace folgekostenrechner.modules
 		private PdfPCell create_cell_rowdata(string content,bool rowisgray,bool mainrow,bool border,bool emphasize)
 		{
 			float fontsize = 7.4f;
-			Font font = new Font(Font.FontFamily.HELVETICA, fontsize, Font.NORMAL);
+			Font font = new Font(Font.HELVETICA, fontsize, Font.NORMAL);
 			if (emphasize)
 			{
-				font = new Font(Font.FontFamily.HELVETICA, fontsize, Font.BOLD);
+				font = new Font(Font.HELVETICA, fontsize, Font.BOLD);
 			}
 			PdfPCell cell = new PdfPCell(new Phrase(content, font));
 			cell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
@@ -89,7 +89,7 @@ namespace folgekostenrechner.modules
 			eingabegrouptable.DefaultCell.BorderWidth = 0;
 			// "ohne" means the group gets no caption row.
 			if (groupname != "ohne") {
-				Font fe1 = new Font(Font.FontFamily.HELVETICA, 8, Font.NORMAL);
+				Font fe1 = new Font(Font.HELVETICA, 8, Font.NORMAL);
 				fe1.Color = new BaseColor(80, 80, 80);
 				PdfPCell groupnamecell = new PdfPCell(new Phrase(groupname, fe1));
 				groupnamecell.Colspan = 6;
@@ -104,7 +104,7 @@ namespace folgekostenrechner.modules
 
 		private void eingabegruppe_addtop(PdfPTable table)
 		{
-			Font fe3 = new Font(Font.FontFamily.HELVETICA, 3, Font.NORMAL);
+			Font fe3 = new Font(Font.HELVETICA, 3, Font.NORMAL);
 			// A blank 3-point phrase gives a thin row that only carries the group frame's top
 			// edge. The same cell object is re-added with changed borders so the left and right
 			// corners close the frame.
@@ -126,7 +126,7 @@ namespace folgekostenrechner.modules
 
 		private void eingabegruppe_addbottom(PdfPTable table)
 		{
-			Font fe3 = new Font(Font.FontFamily.HELVETICA, 3, Font.NORMAL);
+			Font fe3 = new Font(Font.HELVETICA, 3, Font.NORMAL);
 			PdfPCell cell = new PdfPCell(new Phrase(" ", fe3));
 			cell.BorderColor = col_eingabe_groupborder;
 			cell.BorderWidthLeft = 1;
@@ -143,7 +143,7 @@ namespace folgekostenrechner.modules
 			table.AddCell(cell);
 		}
 
-		private void create_eingaberow(PdfPTable table, string label, string value, string unit, bool rowisgray, bool obligatory = false, 
+		private void create_eingaberow(PdfPTable table, string label, string value, string unit = "", bool rowisgray = false, bool obligatory = false, 
 			bool sensitive = false,	string groupdefinition = "none",int labelrowspan = 1)
 		{
 			// Rows inside a group get the small margin on the side facing their group neighbours,
@@ -175,7 +175,7 @@ namespace folgekostenrechner.modules
 			
 		}
 
-		private void create_eingaberow_multchoice(PdfPTable table, string label, string value, string[] options, bool rowisgray, bool obligatory = false,
+		private void create_eingaberow_multchoice(PdfPTable table, string label, string value, string[] options, bool rowisgray = false, bool obligatory = false,
 			bool sensitive = false,	string groupdefinition = "none")
 		{
 			float rowheight = marginrowheight_normal;
@@ -219,7 +219,7 @@ namespace folgekostenrechner.modules
 				cellimage.PaddingTop = 2;
 				// The selected flag is passed as the font style. 1 is Font.BOLD, so the chosen
 				// option prints in bold.
-				Font fe5 = new Font(Font.FontFamily.COURIER, 9, optionboxselected);
+				Font fe5 = new Font(Font.COURIER, 9, optionboxselected);
 				PdfPCell cellcontent = new PdfPCell(new Phrase(options[ix], fe5));
 				cellcontent.BorderWidth = 0;
 				cellcontent.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
@@ -279,7 +279,7 @@ namespace folgekostenrechner.modules
 		{
 			// The row height is set through the font size of a blank phrase, since the cell grows
 			// to fit that text.
-			Font fe3 = new Font(Font.FontFamily.HELVETICA, rowheight);
+			Font fe3 = new Font(Font.HELVETICA, rowheight);
 			PdfPCell cell = new PdfPCell(new Phrase(" ", fe3));
 			cell.BorderColor = col_eingabe_groupborder;
 			cell.BorderWidthLeft = 1;
@@ -297,15 +297,15 @@ namespace folgekostenrechner.modules
 			table.AddCell(cell);
 			table.AddCell(cell);
 			cell.BorderWidthRight = 1;
-			cell.BackgroundColor = BaseColor.WHITE;
+			cell.BackgroundColor = BaseColor.White;
 			table.AddCell(cell);
 		}
 
 		private PdfPCell create_cell_eingabe(string content, string type, bool rowisgray)
 		{
 			float fontsize = 8.5f;
-			Font.FontFamily fontfamily = Font.FontFamily.HELVETICA;
-			if (type == "value") { fontfamily = Font.FontFamily.COURIER; }
+			int fontfamily = Font.HELVETICA;
+			if (type == "value") { fontfamily = Font.COURIER; }
 			if (type == "unit") { fontsize = 7.5f; }
 			Font font = new Font(fontfamily, fontsize, Font.NORMAL);
 			PdfPCell cell = new PdfPCell(new Phrase(content, font));

@@ -175,7 +175,7 @@ namespace folgekostenrechner.modules
             table.SetWidths(widths);
 
             float fontsize = 7f;
-            iTextSharp.text.Font headerFont = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, fontsize, iTextSharp.text.Font.BOLD);
+            iTextSharp.text.Font headerFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, fontsize, iTextSharp.text.Font.BOLD);
             iTextSharp.text.BaseColor bgcolor = new iTextSharp.text.BaseColor(220, 220, 220);
             iTextSharp.text.pdf.PdfPCell cellA = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Szenario A", headerFont));
             // Each scenario header spans three columns, so with the two blank cells in front the
@@ -222,7 +222,7 @@ namespace folgekostenrechner.modules
             table.AddCell(cellB);
             table.AddCell(cellC);
             // dataFont is created but never used for a cell in this method.
-            iTextSharp.text.Font dataFont = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, iTextSharp.text.Font.BOLD);
+            iTextSharp.text.Font dataFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.BOLD);
             iTextSharp.text.pdf.PdfPCell cellJahr = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Jahr", headerFont));
             cellJahr.VerticalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
             cellJahr.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
@@ -306,7 +306,7 @@ namespace folgekostenrechner.modules
             table.AddCell(create_cell_rowname(rowname, false, false, false, rownamealign));
 
             float fontsize = 7.4f;
-            iTextSharp.text.Font dataFont = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, fontsize, iTextSharp.text.Font.NORMAL);
+            iTextSharp.text.Font dataFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, fontsize, iTextSharp.text.Font.NORMAL);
             for (int t = 0; t < 9; t++)
             {
                 iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(rowdata[t], dataFont));
@@ -495,7 +495,7 @@ namespace folgekostenrechner.modules
                 // The number given to each meta label equals the number of rows in its block;
                 // ERTRÄGE has 15, which is 4 headings plus 11 value rows. Adding or removing a row
                 // needs that count changed too.
-                create_metalabel_table(tbl[dl], "ERTRÄGE", 15, auxdata.colors_rlp_pdf[9]);
+                create_metalabel_table(tbl[dl], "ERTRÄGE", 15, auxdata.colors_galbevik_pdf[9]);
                 create_tablerow_nodata(tbl[dl], true, "Steuern", true, true);  
                 create_tablerow(tbl[dl], "Einkommensteuer", dp, data2[dl], false, false, false, false, 0);
                 create_tablerow(tbl[dl], "Zuweisungen aus §21 LFAG", dp, data3[dl], true, false, false, false, 0);
@@ -513,7 +513,7 @@ namespace folgekostenrechner.modules
                 create_tablerow(tbl[dl], "Grundstücksverkauf", dp, data19[dl], false, true, true, false, 0);
 
                 // AUFWENDUNGEN has 28 rows: 3 headings plus 25 value rows.
-                create_metalabel_table(tbl[dl], "AUFWENDUNGEN", 28, auxdata.colors_rlp_pdf[11]);
+                create_metalabel_table(tbl[dl], "AUFWENDUNGEN", 28, auxdata.colors_galbevik_pdf[11]);
                 create_tablerow_nodata(tbl[dl], true, "Technische Infrastruktur", true, true);
                 create_tablerow(tbl[dl], "Verwaltung", dp, data22[dl], false, false, false, false, 0);
                 create_tablerow(tbl[dl], "Ingenieursplanung", dp, data23[dl], true, false, false, false, 0);
@@ -545,7 +545,7 @@ namespace folgekostenrechner.modules
 
                 // The financing block has no label text and spans 3 rows: one heading and two
                 // value rows.
-                create_metalabel_table(tbl[dl], "", 3, auxdata.colors_rlp_pdf[3]);
+                create_metalabel_table(tbl[dl], "", 3, auxdata.colors_galbevik_pdf[3]);
                 create_tablerow_nodata(tbl[dl], true, "Finanzierungskosten", true, true);
                 create_tablerow(tbl[dl], "Finanzierung", dp, data64[dl], false, false, false, false, 0);
                 create_tablerow(tbl[dl], "Kassenkredite / Guthabenzinsen", dp, data65[dl], true, false, false, false, 0);

@@ -18,16 +18,6 @@ namespace folgekostenrechner.modules
     /// </summary>
     public partial class pdfexport : Window
     {
-        CommonMethods met;
-        InputData inputdata;
-        public string[] opts_entwicklungsvariante { get; set; }
-        public string[] opts_artderbaugebietsentwicklung { get; set; }
-        public string[] opts_erschliessungsbeitraegeschonerhoben { get; set; }
-        public string[] opts_wasserbeherrschendereinfluss { get; set; }
-        public string[] opts_abwasserbeherrschendereinfluss { get; set; }
-        public string[] opts_bodenordnungsverfahren { get; set; }
-        public string[] opts_ankaufsverpflichtung { get; set; }
-
         private void create_eingaben_baugebiet(Document doc)
         {
             //Seitenumbruch

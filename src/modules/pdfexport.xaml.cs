@@ -529,7 +529,7 @@ namespace folgekostenrechner.modules
                     // top and 64 at the bottom.
                     Document doc = new Document(PageSize.A4, 72, 72, 58, 64);
                     // The writer writes into the stream that pdfexport_send opened on the UI
-                    // thread. Closing the document also closes that stream.
+                    // thread. Closing the document leaves that stream open, so it is closed after.
                     PdfWriter pdfWriter = PdfWriter.GetInstance(doc, filestream);
                     pdfWriter.PageEvent = new CustomPdfPageEvents();
 
@@ -541,6 +541,7 @@ namespace folgekostenrechner.modules
                     pdfexport_create(doc, pdfWriter);
 
                     doc.Close();
+                    filestream.Close();
                 }
                 catch
                 {
@@ -673,7 +674,7 @@ namespace folgekostenrechner.modules
                     create_newpage(doc, "", "");
 
                     PdfPTable datatable = new PdfPTable(1);
-                    Font headerfont = new Font(Font.FontFamily.HELVETICA, 24, (int)Font.BOLD, BaseColor.BLACK);
+                    Font headerfont = new Font(Font.HELVETICA, 24, (int)Font.BOLD, BaseColor.Black);
                     PdfPCell headercell = new PdfPCell(new Phrase("Anhang", headerfont));
                     headercell.HorizontalAlignment = Element.ALIGN_CENTER;
                     headercell.BorderWidth = 0f;

@@ -35,7 +35,7 @@ namespace folgekostenrechner.modules
             {
                 System.Drawing.Font chartarea_axis_font = new System.Drawing.Font("Helvetica", 20);
                 System.Drawing.Font chart_title_font = new System.Drawing.Font("Helvetica", 34, System.Drawing.FontStyle.Bold);
-                iTextSharp.text.Font legend_font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, 0);
+                iTextSharp.text.Font legend_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 0);
 
                 // technische Herstellungskosten ---
                 ChartArea chartarea_technisch = this.create_chartarea("Herstellungskosten", chartarea_axis_font);
@@ -557,7 +557,7 @@ namespace folgekostenrechner.modules
                 table_glosar_item.SpacingAfter = 10;
 
                 // concept cell
-                iTextSharp.text.Font glosaritem_font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, 1);
+                iTextSharp.text.Font glosaritem_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 1);
                 // Font style 1 is bold and style 0 is normal, in iTextSharp's style flags.
                 PdfPCell cell_glosaritem_concept = new PdfPCell(new Phrase(glosaritem[0], glosaritem_font));
                 cell_glosaritem_concept.PaddingLeft = 3;
@@ -566,7 +566,7 @@ namespace folgekostenrechner.modules
                 table_glosar_item.AddCell(cell_glosaritem_concept);
 
                 // wording cell
-                iTextSharp.text.Font glosarwodring_font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, 0);
+                iTextSharp.text.Font glosarwodring_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 0);
                 PdfPCell cell_glosaritem_wording = new PdfPCell(new Phrase(glosaritem[1], glosarwodring_font));
                 cell_glosaritem_wording.PaddingLeft = 3;
                 cell_glosaritem_wording.BorderWidth = 0;
@@ -606,7 +606,7 @@ namespace folgekostenrechner.modules
                 titlespacingafter = 10;
             }
 
-            iTextSharp.text.Font title_font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, titlefontsize, 1);
+            iTextSharp.text.Font title_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, titlefontsize, 1);
             iTextSharp.text.Paragraph para_title = new iTextSharp.text.Paragraph(new Phrase(content, title_font));
             para_title.SpacingAfter = titlespacingafter;
             doc.Add(para_title);
@@ -619,7 +619,7 @@ namespace folgekostenrechner.modules
         private void create_paragraph(Document doc, string content, bool endblock = true)
         {
             float paragraphfontsize = 9;
-            iTextSharp.text.Font paragraph_font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, paragraphfontsize, 0);
+            iTextSharp.text.Font paragraph_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, paragraphfontsize, 0);
             iTextSharp.text.Paragraph para_mainblockparagraph = new iTextSharp.text.Paragraph(new Phrase(content, paragraph_font));
             para_mainblockparagraph.SpacingAfter = 8;
             if (endblock)
@@ -711,7 +711,7 @@ namespace folgekostenrechner.modules
         /// </summary>
         private void create_metalabel_table(PdfPTable table, string content, int rowspan, iTextSharp.text.BaseColor bgcolor)
         {
-            iTextSharp.text.Font metalabel_font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, 1);
+            iTextSharp.text.Font metalabel_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 1);
             PdfPCell metalabel_cell = new PdfPCell(new Phrase(content, metalabel_font));
             metalabel_cell.HorizontalAlignment = Element.ALIGN_CENTER;
             metalabel_cell.VerticalAlignment = Element.ALIGN_CENTER;
@@ -773,7 +773,7 @@ namespace folgekostenrechner.modules
 
         private PdfPCell create_cell_header(string content)
         {
-            iTextSharp.text.Font header_font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8, 1);
+            iTextSharp.text.Font header_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 1);
             PdfPCell cell_header = new PdfPCell(new Phrase(content, header_font));
             cell_header.VerticalAlignment = Element.ALIGN_CENTER;
             cell_header.HorizontalAlignment = Element.ALIGN_RIGHT;
@@ -792,12 +792,12 @@ namespace folgekostenrechner.modules
             if (mainrow)
             {
                 rownamefontsize = 8.2f;
-                rowname_font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, rownamefontsize, 1);
+                rowname_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, rownamefontsize, 1);
             }
             if (!mainrow)
             {
                 rownamefontsize = 7.4f;
-                rowname_font = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, rownamefontsize, 0);
+                rowname_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, rownamefontsize, 0);
             }
 
             PdfPCell cell_rowname = new PdfPCell(new Phrase(content, rowname_font));
