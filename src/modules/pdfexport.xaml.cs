@@ -514,11 +514,10 @@ namespace folgekostenrechner.modules
                 // 20-year period and 5 columns per page, 21 columns need Ceiling(21 / 5) = 5
                 // pages.
                 details_pagesperdatagroup = (int)Math.Ceiling(((double)(betrachtungszeitraum_gesamt+1) / (double)details_datacolumnsperpage));
-                // This is the remainder of the year columns after the full pages are filled, which
-                // is (n+1) mod details_datacolumnsperpage. For example, 21 - Floor(21 / 5) * 5 = 1
-                // column goes on the last page. When the year count divides evenly, the result is
-                // 0 and not a full page's worth of columns.
-                details_datacolumnslastpage = (betrachtungszeitraum_gesamt + 1) - (int)Math.Floor((double)((betrachtungszeitraum_gesamt + 1) / (double)details_datacolumnsperpage)) * details_datacolumnsperpage;
+                // This is what remains of the year columns after the pages before the last are
+                // filled. For example, 21 - (5 - 1) * 5 = 1 column goes on the last page; when the
+                // year count divides evenly, the last page is full.
+                details_datacolumnslastpage = (betrachtungszeitraum_gesamt + 1) - (details_pagesperdatagroup - 1) * details_datacolumnsperpage;
                 
                 //Set Data Group Names
                 chartmethods.setdatagroupnames();
