@@ -428,56 +428,56 @@ namespace folgekostenrechner.modules
 
         /// <summary>
         /// Detailed static analysis split over details_pagesperdatagroup tables, each with
-        /// details_datacolumnsperpage columns.
+        /// details_datacolumnsperpage columns; datatablenumber 3 gives the Verbandsgemeinde table.
         /// </summary>
-        private iTextSharp.text.pdf.PdfPTable[] tables_statischeanalyse(string szenario)
+        private iTextSharp.text.pdf.PdfPTable[] tables_statischeanalyse(string szenario, int datatablenumber = 2)
         {
             iTextSharp.text.pdf.PdfPTable[] tbl = new iTextSharp.text.pdf.PdfPTable[details_pagesperdatagroup];
             int dl, dp;
             // getcontent is called once per source row before the loop, and each result is indexed
             // by page below, so every result must hold at least details_pagesperdatagroup entries.
             string[][] data0 = getcontent(szenario, 0, 0);
-            string[][] data2 = getcontent(szenario, 2, 2);
-            string[][] data3 = getcontent(szenario, 2, 3);
-            string[][] data4 = getcontent(szenario, 2, 4);
-            string[][] data7 = getcontent(szenario, 2, 7);
-            string[][] data8 = getcontent(szenario, 2, 8);
-            string[][] data9 = getcontent(szenario, 2, 9);
-            string[][] data12 = getcontent(szenario, 2, 12);
-            string[][] data13 = getcontent(szenario, 2, 13);
-            string[][] data14 = getcontent(szenario, 2, 14);
-            string[][] data15 = getcontent(szenario, 2, 15);
-            string[][] data17 = getcontent(szenario, 2, 17);
-            string[][] data19 = getcontent(szenario, 2, 19);
-            string[][] data22 = getcontent(szenario, 2, 22);
-            string[][] data23 = getcontent(szenario, 2, 23);
-            string[][] data24 = getcontent(szenario, 2, 24);
-            string[][] data25 = getcontent(szenario, 2, 25);
-            string[][] data26 = getcontent(szenario, 2, 26);
-            string[][] data27 = getcontent(szenario, 2, 27);
-            string[][] data28 = getcontent(szenario, 2, 28);
-            string[][] data29 = getcontent(szenario, 2, 29);
-            string[][] data30 = getcontent(szenario, 2, 30);
-            string[][] data31 = getcontent(szenario, 2, 31);
-            string[][] data32 = getcontent(szenario, 2, 32);
-            string[][] data34 = getcontent(szenario, 2, 34);
-            string[][] data36 = getcontent(szenario, 2, 36);
-            string[][] data39 = getcontent(szenario, 2, 39);
-            string[][] data40 = getcontent(szenario, 2, 40);
-            string[][] data42 = getcontent(szenario, 2, 42);
-            string[][] data43 = getcontent(szenario, 2, 43);
-            string[][] data45 = getcontent(szenario, 2, 45);
-            string[][] data46 = getcontent(szenario, 2, 46);
-            string[][] data48 = getcontent(szenario, 2, 48);
-            string[][] data50 = getcontent(szenario, 2, 50);
-            string[][] data52 = getcontent(szenario, 2, 52);
-            string[][] data55 = getcontent(szenario, 2, 55);
-            string[][] data56 = getcontent(szenario, 2, 56);
-            string[][] data57 = getcontent(szenario, 2, 57);
-            string[][] data64 = getcontent(szenario, 2, 64);
-            string[][] data65 = getcontent(szenario, 2, 65);
-            string[][] data67 = getcontent(szenario, 2, 67);
-            string[][] data68 = getcontent(szenario, 2, 68);
+            string[][] data2 = getcontent(szenario, datatablenumber, 2);
+            string[][] data3 = getcontent(szenario, datatablenumber, 3);
+            string[][] data4 = getcontent(szenario, datatablenumber, 4);
+            string[][] data7 = getcontent(szenario, datatablenumber, 7);
+            string[][] data8 = getcontent(szenario, datatablenumber, 8);
+            string[][] data9 = getcontent(szenario, datatablenumber, 9);
+            string[][] data12 = getcontent(szenario, datatablenumber, 12);
+            string[][] data13 = getcontent(szenario, datatablenumber, 13);
+            string[][] data14 = getcontent(szenario, datatablenumber, 14);
+            string[][] data15 = getcontent(szenario, datatablenumber, 15);
+            string[][] data17 = getcontent(szenario, datatablenumber, 17);
+            string[][] data19 = getcontent(szenario, datatablenumber, 19);
+            string[][] data22 = getcontent(szenario, datatablenumber, 22);
+            string[][] data23 = getcontent(szenario, datatablenumber, 23);
+            string[][] data24 = getcontent(szenario, datatablenumber, 24);
+            string[][] data25 = getcontent(szenario, datatablenumber, 25);
+            string[][] data26 = getcontent(szenario, datatablenumber, 26);
+            string[][] data27 = getcontent(szenario, datatablenumber, 27);
+            string[][] data28 = getcontent(szenario, datatablenumber, 28);
+            string[][] data29 = getcontent(szenario, datatablenumber, 29);
+            string[][] data30 = getcontent(szenario, datatablenumber, 30);
+            string[][] data31 = getcontent(szenario, datatablenumber, 31);
+            string[][] data32 = getcontent(szenario, datatablenumber, 32);
+            string[][] data34 = getcontent(szenario, datatablenumber, 34);
+            string[][] data36 = getcontent(szenario, datatablenumber, 36);
+            string[][] data39 = getcontent(szenario, datatablenumber, 39);
+            string[][] data40 = getcontent(szenario, datatablenumber, 40);
+            string[][] data42 = getcontent(szenario, datatablenumber, 42);
+            string[][] data43 = getcontent(szenario, datatablenumber, 43);
+            string[][] data45 = getcontent(szenario, datatablenumber, 45);
+            string[][] data46 = getcontent(szenario, datatablenumber, 46);
+            string[][] data48 = getcontent(szenario, datatablenumber, 48);
+            string[][] data50 = getcontent(szenario, datatablenumber, 50);
+            string[][] data52 = getcontent(szenario, datatablenumber, 52);
+            string[][] data55 = getcontent(szenario, datatablenumber, 55);
+            string[][] data56 = getcontent(szenario, datatablenumber, 56);
+            string[][] data57 = getcontent(szenario, datatablenumber, 57);
+            string[][] data64 = getcontent(szenario, datatablenumber, 64);
+            string[][] data65 = getcontent(szenario, datatablenumber, 65);
+            string[][] data67 = getcontent(szenario, datatablenumber, 67);
+            string[][] data68 = getcontent(szenario, datatablenumber, 68);
 
 
 
@@ -555,6 +555,80 @@ namespace folgekostenrechner.modules
                 create_metalabel_table(tbl[dl], "", 2, new iTextSharp.text.BaseColor(255,255,255));
                 create_tablerow(tbl[dl], "Summe", dp, data67[dl], false, true, true, true, 0);
                 create_tablerow(tbl[dl], "Summe kumuliert", dp, data68[dl], false, true, false, true, 0);
+            }
+
+            return tbl;
+        }
+
+        private iTextSharp.text.pdf.PdfPTable[] tables_statischeanalyse_verbandsgemeinde(string szenario)
+        {
+            return tables_statischeanalyse(szenario, 3);
+        }
+
+        /// <summary>
+        /// Detailed dynamic analysis (datatablenumber 5, Verbandsgemeinde 6), one table per page
+        /// like the static analysis.
+        /// </summary>
+        private iTextSharp.text.pdf.PdfPTable[] tables_dynamischeanalyse(string szenario, int datatablenumber = 5)
+        {
+            string[] rowname = { "Steuern und Zuweisungen", "Förderungen", "Umlegungsvorteile", "Grundstücksverkauf", "Einnahmen",
+                "Verwaltung / Planung", "Techn. Infrastr. Herstellung", "Techn. Infrastr. laufend", "Soz. Infrastr. Herstellung",
+                "Soz. Infrastr. laufend", "Grunderwerb / Umlegung", "Umlagen", "Ausgaben",
+                "Saldo", "Abzinsungsfaktor", "Saldo diskontiert", "Saldo diskontiert (kumuliert)" };
+            return tables_details(szenario, datatablenumber, rowname, new string[] { "EINNAHMEN", "AUSGABEN", "" }, new int[] { 5, 8, 4 },
+                new iTextSharp.text.BaseColor[] { auxdata.colors_galbevik_pdf[9], auxdata.colors_galbevik_pdf[11], new iTextSharp.text.BaseColor(255, 255, 255) },
+                new int[] { 4, 12, 13, 16 });
+        }
+
+        private iTextSharp.text.pdf.PdfPTable[] tables_dynamischeanalyse_verbandsgemeinde(string szenario)
+        {
+            return tables_dynamischeanalyse(szenario, 6);
+        }
+
+        /// <summary>
+        /// Detailed liquidity calculation (datatablenumber 8, Verbandsgemeinde 9); the tables are
+        /// short, so the callers put several on one page.
+        /// </summary>
+        private iTextSharp.text.pdf.PdfPTable[] tables_liquiditaetsrechnung(string szenario, int datatablenumber = 8)
+        {
+            string[] rowname = { "Einzahlungen", "Auszahlungen", "Cashflow operativ", "Einzahlungen", "Auszahlungen", "Cashflow investiv",
+                "Einzahlungen", "Auszahlungen", "Cashflow finanziell", "Cashflow", "Cashflow (kumuliert)" };
+            return tables_details(szenario, datatablenumber, rowname, new string[] { "OPERATIV", "INVESTIV", "FINANZ.", "" }, new int[] { 3, 3, 3, 2 },
+                new iTextSharp.text.BaseColor[] { auxdata.colors_galbevik_pdf[9], auxdata.colors_galbevik_pdf[3], auxdata.colors_galbevik_pdf[11], new iTextSharp.text.BaseColor(255, 255, 255) },
+                new int[] { 2, 5, 8, 9, 10 });
+        }
+
+        private iTextSharp.text.pdf.PdfPTable[] tables_liquiditaetsrechnung_verbandsgemeinde(string szenario)
+        {
+            return tables_liquiditaetsrechnung(szenario, 9);
+        }
+
+        /// <summary>
+        /// Builds details_pagesperdatagroup tables from the rows 0.. of one detail table, in blocks
+        /// with a meta label each (metarows rows per block); the rows in sumrows are set off as sums.
+        /// </summary>
+        private iTextSharp.text.pdf.PdfPTable[] tables_details(string szenario, int datatablenumber, string[] rowname, string[] metalabel, int[] metarows, iTextSharp.text.BaseColor[] metacolor, int[] sumrows)
+        {
+            iTextSharp.text.pdf.PdfPTable[] tbl = new iTextSharp.text.pdf.PdfPTable[details_pagesperdatagroup];
+            string[][] data0 = getcontent(szenario, 0, 0);
+            string[][][] data = new string[rowname.Length][][];
+            for (int r = 0; r < rowname.Length; r++) { data[r] = getcontent(szenario, datatablenumber, r); }
+
+            for (int dl = 0; dl < details_pagesperdatagroup; dl++)
+            {
+                int dp = details_datacolumnsperpage;
+                tbl[dl] = create_table(100, dp, true);
+                create_tablerow_header(tbl[dl], dp, data0[dl], "");
+                int row = 0;
+                for (int m = 0; m < metalabel.Length; m++)
+                {
+                    create_metalabel_table(tbl[dl], metalabel[m], metarows[m], metacolor[m]);
+                    for (int i = 0; i < metarows[m]; i++, row++)
+                    {
+                        bool sum = System.Array.IndexOf(sumrows, row) >= 0;
+                        create_tablerow(tbl[dl], rowname[row], dp, data[row][dl], !sum && row % 2 == 1, sum, sum, sum, 0);
+                    }
+                }
             }
 
             return tbl;
