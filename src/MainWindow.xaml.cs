@@ -290,6 +290,9 @@ namespace folgekostenrechner
             infodata.groessezuerwerbenderflaeche = infobaugebiet_gvz.Element("groessezuerwerbenderflaeche").Value;
             infodata.qmwertzuerwerbendergrundstuecke = infobaugebiet_gvz.Element("qmwertzuerwerbendergrundstuecke").Value;
             infodata.zuerwartenderverkaufspreisproqm = infobaugebiet_gvz.Element("zuerwartenderverkaufspreisproqm").Value;
+            infodata.ankaufsverpflichtung = infobaugebiet_gvz.Element("ankaufsverpflichtung").Value;
+            infodata.ankaufsverpflichtungnachwievielenjahren = infobaugebiet_gvz.Element("ankaufsverpflichtungnachwievielenjahren").Value;
+            infodata.ankaufsverpflichtungpreis = infobaugebiet_gvz.Element("ankaufsverpflichtungpreis").Value;
             infodata.anmerkungenbaugebietgrundstuecksverkehr = infobaugebiet_gvz.Element("anmerkungenbaugebietgrundstuecksverkehr").Value;
             infodata.abschreibungstrassen = infobaugebiet_abschreibung.Element("abschreibungstrassen").Value;
             infodata.abschreibungbeleuchtung = infobaugebiet_abschreibung.Element("abschreibungbeleuchtung").Value;
