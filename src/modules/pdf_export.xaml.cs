@@ -163,9 +163,9 @@ namespace folgekostenrechner.modules
             // shows one value spanning the three scenario columns.
             string verkaufspreis = analysedata.data_uebersicht_szenario_a[4].Fields[0].StrValue;
             string bk_verlust_gewinn = analysedata.data_uebersicht_szenario_a[4].Fields[1].StrValue;
-            // The general overview list is separate from the scenario lists, and its field 4 feeds
-            // the first of the two "Altersdurchschn. EW" labels.
-            string altersdurchschnitt = analysedata.data_uebersicht_allgemein[0].Fields[4].StrValue;
+            // The general overview list is separate from the scenario lists, and its field 6, the
+            // year settlement begins, feeds the first of the two "Altersdurchschn. EW" labels.
+            string altersdurchschnitt = analysedata.data_uebersicht_allgemein[0].Fields[6].StrValue;
             // Reads the same cell as jahr_ende, data_jahre row 0 at column
             // betrachtungszeitraum_gesamt, so the same column-count rule applies.
             string altersdurchschnitt_ende = analysedata.data_jahre.Rows[0].ItemArray[betrachtungszeitraum_gesamt].ToString();

@@ -256,6 +256,8 @@ namespace folgekostenrechner.modules
 
                 this.create_newpage(doc, subject: "Statische Analyse Verbandsgemeinde", szenario: szenario_letter);
                 doc.Add(tables_vg[4]);
+                // a development phase gives more than five tables: the later years follow
+                for (int t = 5; t < this.details_pagesperdatagroup; t++) { doc.Add(tables_vg[t]); }
             }
 
             else
@@ -391,6 +393,8 @@ namespace folgekostenrechner.modules
 
                 this.create_newpage(doc, subject: "Dynamische Analyse Verbandsgemeinde", szenario: szenario_letter);
                 doc.Add(tables_vg[4]);
+                // a development phase gives more than five tables: the later years follow
+                for (int t = 5; t < this.details_pagesperdatagroup; t++) { doc.Add(tables_vg[t]); }
             }
 
             else
@@ -506,6 +510,8 @@ namespace folgekostenrechner.modules
                 this.create_newpage(doc, subject: "Liquiditätsrechnung Ortsgemeinde", szenario: szenario_letter);
                 doc.Add(tables[3]);
                 doc.Add(tables[4]);
+                // a development phase gives more than five tables: the later years follow
+                for (int t = 5; t < this.details_pagesperdatagroup; t++) { doc.Add(tables[t]); }
 
 
                 this.create_newpage(doc, subject: "Liquiditätsrechnung Verbandsgemeinde", szenario: szenario_letter);
@@ -517,6 +523,8 @@ namespace folgekostenrechner.modules
                 this.create_newpage(doc, subject: "Liquiditätsrechnung Verbandsgemeinde", szenario: szenario_letter);
                 doc.Add(tables_vg[3]);
                 doc.Add(tables_vg[4]);
+                // a development phase gives more than five tables: the later years follow
+                for (int t = 5; t < this.details_pagesperdatagroup; t++) { doc.Add(tables_vg[t]); }
             }
 
             else
@@ -531,6 +539,8 @@ namespace folgekostenrechner.modules
                 this.create_newpage(doc, subject: "Liquiditätsrechnung", szenario: szenario_letter);
                 doc.Add(tables[3]);
                 doc.Add(tables[4]);
+                // a development phase gives more than five tables: the later years follow
+                for (int t = 5; t < this.details_pagesperdatagroup; t++) { doc.Add(tables[t]); }
             }
         }
 
