@@ -21,6 +21,8 @@ namespace folgekostenrechner
         /// </summary>
         private modules.generalmethods generalmethods = new modules.generalmethods();
         private modules.InputData inputdata = new modules.InputData();
+        //loaded input file
+        private System.Xml.Linq.XDocument inputdatafile;
         private modules.ConstantData constantdata = new modules.ConstantData();
         private modules.InfoData infodata = new modules.InfoData();
         //suggest data
@@ -290,6 +292,9 @@ namespace folgekostenrechner
             infodata.groessezuerwerbenderflaeche = infobaugebiet_gvz.Element("groessezuerwerbenderflaeche").Value;
             infodata.qmwertzuerwerbendergrundstuecke = infobaugebiet_gvz.Element("qmwertzuerwerbendergrundstuecke").Value;
             infodata.zuerwartenderverkaufspreisproqm = infobaugebiet_gvz.Element("zuerwartenderverkaufspreisproqm").Value;
+            infodata.ankaufsverpflichtung = infobaugebiet_gvz.Element("ankaufsverpflichtung").Value;
+            infodata.ankaufsverpflichtungnachwievielenjahren = infobaugebiet_gvz.Element("ankaufsverpflichtungnachwievielenjahren").Value;
+            infodata.ankaufsverpflichtungpreis = infobaugebiet_gvz.Element("ankaufsverpflichtungpreis").Value;
             infodata.anmerkungenbaugebietgrundstuecksverkehr = infobaugebiet_gvz.Element("anmerkungenbaugebietgrundstuecksverkehr").Value;
             infodata.abschreibungstrassen = infobaugebiet_abschreibung.Element("abschreibungstrassen").Value;
             infodata.abschreibungbeleuchtung = infobaugebiet_abschreibung.Element("abschreibungbeleuchtung").Value;
@@ -1188,11 +1193,11 @@ namespace folgekostenrechner
             modulsozialeinfrastruktur.inputEvent += showinfoandsuggestion;
             modulszenarien.inputEvent += showinfoandsuggestion;
 
-            // Validation on focus loss is wired for the kommune, baugebiet and
-            // sozialeinfrastruktur modules.
+            // Validation on focus loss is wired for all four input modules.
             modulkommune.inputlosingfocusEvent += showinputvalidation;
             modulbaugebiet.inputlosingfocusEvent += showinputvalidation;
             modulsozialeinfrastruktur.inputlosingfocusEvent += showinputvalidation;
+            modulszenarien.inputlosingfocusEvent += showinputvalidation;
 
             modulbaugebiet.baugebietnameEvent += setbaugebietname;
 
