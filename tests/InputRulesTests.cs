@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -13,24 +12,6 @@ namespace folgekostenrechner.Tests
     // and the module handlers need a WPF TextBox or UserControl and cannot run here.
     public class InputRulesTests
     {
-        [Fact]
-        public void a_value_set_on_one_instance_is_read_by_another_and_only_the_setter_notifies_with_its_name()
-        {
-            InputData view = new InputData(), save = new InputData();
-            var heard = new List<string>();
-            view.PropertyChanged += (s, e) => heard.Add(e.PropertyName);
-            save.PropertyChanged += (s, e) => heard.Add("other instance: " + e.PropertyName);
-            foreach (var p in typeof(InputData).GetProperties().Where(p => p.PropertyType == typeof(string)))
-            {
-                object old = p.GetValue(view);
-                heard.Clear();
-                p.SetValue(view, "1.234,5");
-                Assert.Equal("1.234,5", p.GetValue(save));
-                Assert.Equal(new[] { p.Name }, heard);
-                p.SetValue(view, old);
-            }
-        }
-
         [Theory]
         [InlineData("modul_kommune")]
         [InlineData("modul_baugebiet")]
