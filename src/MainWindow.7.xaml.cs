@@ -337,6 +337,7 @@ namespace folgekostenrechner
             }
             catch
             {
+                analysesuccess = false;
                 MessageBoxResult result = MessageBox.Show("Bei den Berechnungen ist ein unbekannter Fehler aufgetreten. Möglicherweise ist eine Eingabe ungültig oder fehlt ganz. Bitte überprüfen Sie Ihre (Pflicht-)Eingaben.", "Möglicher Berechnungsfehler!",
                                              MessageBoxButton.OK);
 
