@@ -280,8 +280,9 @@ namespace folgekostenrechner
 
             /// <summary>
             /// Resets the four input modules and inputdata to a new file's state: every text box
-            /// and slider is emptied and the two combo boxes without a default are cleared, then
-            /// inputdata_initiation and setdefaultvalues set the start values as at program start.
+            /// and slider is emptied and the combo boxes without a default or with dependent inputs
+            /// are cleared, then inputdata_initiation and setdefaultvalues set the start values as at
+            /// program start.
             /// </summary>
             private void reset()
             {
@@ -291,6 +292,10 @@ namespace folgekostenrechner
                 }
                 modulkommune.inp_verwaltungsstruktur.SelectedIndex = -1;
                 modulbaugebiet.inp_bebauungsdichte_combobox.SelectedIndex = -1;
+                // cleared too, so that setdefaultvalues selects them anew and their handlers refill
+                // the road-width input and the municipal cost-share sliders emptied above
+                modulbaugebiet.inp_durchschnittlichestrassenbreite_combobox.SelectedIndex = -1;
+                modulbaugebiet.inp_artderbaugebietsentwicklung.SelectedIndex = -1;
                 // setdefaultvalues shows the linear curve marker; the other two are hidden here.
                 foreach (Image marker in new Image[] { modulszenarien.img_a_graph_logarithmisch_selected, modulszenarien.img_b_graph_logarithmisch_selected, modulszenarien.img_c_graph_logarithmisch_selected, modulszenarien.img_a_graph_logistisch_selected, modulszenarien.img_b_graph_logistisch_selected, modulszenarien.img_c_graph_logistisch_selected })
                 {
