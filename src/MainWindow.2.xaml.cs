@@ -112,7 +112,9 @@ public partial class MainWindow : Window
         MessageBoxResult r =System.Windows.MessageBox.Show("Geöffnete Datei speichern?", "Speichern?", System.Windows.MessageBoxButton.YesNoCancel);
         if(r == MessageBoxResult.Yes) {
           // The save runs before Shutdown is requested, so the data is written while the window
-          // still exists.
+          // still exists. Moving the focus first commits a pending edit to inputdata, as before the
+          // other saves.
+          System.Windows.Input.FocusManager.SetFocusedElement(this, lbl_inv_controllabel);
           savefile_select();
           System.Windows.Application.Current.Shutdown();
           return;
