@@ -347,6 +347,8 @@ namespace folgekostenrechner
         {
             if (!pdfexportopen)
             {
+                // Moving the focus commits a pending edit to inputdata, which the export reads.
+                FocusManager.SetFocusedElement(this, lbl_inv_controllabel);
                 // Clears any stream left over from an earlier export, so the dialog starts without
                 // an open target file.
                 pdfexportfenster.filestream = null;
