@@ -264,8 +264,8 @@ namespace folgekostenrechner
             foreach (ComboBox pfeingabe_cmb in pflichteingaben_cmb[0])
             {
                 // One empty field is enough; the loop keeps running, but the flag cannot become
-                // false again.
-                if (pfeingabe_cmb.Text == "")
+                // false again. A bound combo box whose InputData value was never set holds null.
+                if (string.IsNullOrEmpty(pfeingabe_cmb.Text))
                 {
                     emptyeingaben_kommune = true;
                 }
@@ -273,7 +273,7 @@ namespace folgekostenrechner
 
             foreach (ComboBox pfeingabe_cmb in pflichteingaben_cmb[1])
             {
-                if (pfeingabe_cmb.Text == "")
+                if (string.IsNullOrEmpty(pfeingabe_cmb.Text))
                 {
                     emptyeingaben_baugebiet = true;
                 }
