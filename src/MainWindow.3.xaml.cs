@@ -84,23 +84,21 @@ namespace folgekostenrechner
                 modulszenarien.img_c_graph_linear_selected.Visibility = System.Windows.Visibility.Visible;
                 // The sliders take numbers, while inputdata keeps the same settings as strings.
                 modulszenarien.inp_a_binnenzuzugsquote.Value = 50;
-                // The slider starts at 50, but inputdata.a_auslastungsgradzumende is set to "100"
-                // below. The same holds for scenarios b and c.
-                modulszenarien.inp_a_auslastungsgradzumende.Value = 50;
+                modulszenarien.inp_a_auslastungsgradzumende.Value = 100;
                 modulszenarien.inp_a_aufsiedlungmaximal.Text = "10";
                 modulszenarien.inp_a_aufsiedlungsverlauf.Text = "linear";
                 modulszenarien.inp_a_kinderkrippe_ausbau.Text = "Nein";
                 modulszenarien.inp_a_kiga_ausbau.Text = "Nein";
                 modulszenarien.inp_a_grundschule_ausbau.Text = "Nein";
                 modulszenarien.inp_b_binnenzuzugsquote.Value = 50;
-                modulszenarien.inp_b_auslastungsgradzumende.Value = 50;
+                modulszenarien.inp_b_auslastungsgradzumende.Value = 100;
                 modulszenarien.inp_b_aufsiedlungmaximal.Text = "10";
                 modulszenarien.inp_b_aufsiedlungsverlauf.Text = "linear";
                 modulszenarien.inp_b_kinderkrippe_ausbau.Text = "Nein";
                 modulszenarien.inp_b_kiga_ausbau.Text = "Nein";
                 modulszenarien.inp_b_grundschule_ausbau.Text = "Nein";
                 modulszenarien.inp_c_binnenzuzugsquote.Value = 50;
-                modulszenarien.inp_c_auslastungsgradzumende.Value = 50;
+                modulszenarien.inp_c_auslastungsgradzumende.Value = 100;
                 modulszenarien.inp_c_aufsiedlungmaximal.Text = "10";
                 modulszenarien.inp_c_aufsiedlungsverlauf.Text = "linear";
                 modulszenarien.inp_c_kinderkrippe_ausbau.Text = "Nein";

@@ -923,6 +923,12 @@ namespace folgekostenrechner
             { senderlabel = lbl_Szenarien; }
             if (selectedlabelname==lbl_Analyse.Name)
             { senderlabel = lbl_Analyse; }
+            if (selectedlabelname==lbl_Glossar.Name)
+            { senderlabel = lbl_Glossar; }
+            if (selectedlabelname==lbl_Quellen.Name)
+            { senderlabel = lbl_Quellen; }
+            if (selectedlabelname==lbl_Impressum.Name)
+            { senderlabel = lbl_Impressum; }
 
             // an die navigationsfunktion wird das aktuell ausgewählte label weitergeben. 
             lbl_inv_selected.Content = "temp"; 

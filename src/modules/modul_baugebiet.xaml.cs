@@ -398,11 +398,12 @@ namespace folgekostenrechner.modules
             valueschanged = true;
             filechanged = true;
 
-            // Both locals start as fresh, unnamed controls and not as null. This way every Name
+            // The locals start as fresh, unnamed controls and not as null. This way every Name
             // comparison below can run whatever the sender type is, and only the matching one can
             // succeed.
             System.Windows.Controls.TextBox senderitem = new System.Windows.Controls.TextBox();
             System.Windows.Controls.ComboBox senderitemcb = new System.Windows.Controls.ComboBox();
+            System.Windows.Controls.Slider senderitemsldr = new System.Windows.Controls.Slider();
             if(sender.GetType() == typeof(System.Windows.Controls.TextBox))
             {
                 senderitem = sender as System.Windows.Controls.TextBox;
@@ -424,6 +425,10 @@ namespace folgekostenrechner.modules
             else if(sender.GetType() == typeof(System.Windows.Controls.ComboBox))
             {
                 senderitemcb = sender as System.Windows.Controls.ComboBox;
+            }
+            else if(sender.GetType() == typeof(System.Windows.Controls.Slider))
+            {
+                senderitemsldr = sender as System.Windows.Controls.Slider;
             }
 
             try
@@ -520,52 +525,52 @@ namespace folgekostenrechner.modules
                 }
 
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_verfahrenskosten")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_verfahrenskosten")
                 {
                     infotext = infodata.kommunalerkostenanteil_verfahrenskosten;
                 }
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_ingenieursplanung")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_ingenieursplanung")
                 {
                     infotext = infodata.kommunalerkostenanteil_ingenieursplanung;
                 }
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_innereerschliessung")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_innereerschliessung")
                 {
                     infotext = infodata.kommunalerkostenanteil_innereerschliessung;
                 }
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_aeussereerschliessung")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_aeussereerschliessung")
                 {
                     infotext = infodata.kommunalerkostenanteil_aeussereerschliessung;
                 }
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_oeffentlicheentwaesserung")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_oeffentlicheentwaesserung")
                 {
                     infotext = infodata.kommunalerkostenanteil_oeffentlicheentwaesserung;
                 }
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_gruenflaechen")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_gruenflaechen")
                 {
                     infotext = infodata.kommunalerkostenanteil_gruenflaechen;
                 }
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_kinderspielplaetze")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_kinderspielplaetze")
                 {
                     infotext = infodata.kommunalerkostenanteil_kinderspielplaetze;
                 }
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_sonderbauwerke")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_sonderbauwerke")
                 {
                     infotext = infodata.kommunalerkostenanteil_sonderbauwerke;
                 }
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_oekologischerausgleicheinmalig")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_oekologischerausgleicheinmalig")
                 {
                     infotext = infodata.kommunalerkostenanteil_oekologischerausgleicheinmalig;
                 }
 
-                if(senderitem.Name == "inp_kommunalerkostenanteil_oekologischerausgleichlaufend")
+                if(senderitemsldr.Name == "inp_kommunalerkostenanteil_oekologischerausgleichlaufend")
                 {
                     infotext = infodata.kommunalerkostenanteil_oekologischerausgleichlaufend;
                 }
@@ -800,7 +805,7 @@ namespace folgekostenrechner.modules
                     infotext = infodata.wasserbeherrschendereinfluss;
                 }
 
-                if(senderitem.Name == "inp_wasseranteilkommune")
+                if(senderitemsldr.Name == "inp_wasseranteilkommune")
                 {
                     infotext = infodata.wasseranteilkommune;
                 }
@@ -826,7 +831,7 @@ namespace folgekostenrechner.modules
                     infotext = infodata.abwasserbeherrschendereinfluss;
                 }
 
-                if(senderitem.Name == "inp_abwasseranteilkommune")
+                if(senderitemsldr.Name == "inp_abwasseranteilkommune")
                 {
                     infotext = infodata.abwasseranteilkommune;
                 }

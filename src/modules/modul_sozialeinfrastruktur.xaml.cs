@@ -264,7 +264,7 @@ namespace folgekostenrechner.modules
                     if (inptxtbox.Name == "inp_kinderkrippe_einmaligefoerderungen") { infoout = infodata.kinderkrippe_einmaligefoerderungen; }
                     if (inptxtbox.Name == "inp_kinderkrippe_betriebskostenprokind") { infoout = infodata.kinderkrippe_betriebskostenprokind; vorschlagout[0] = suggestdata.kinderkrippe_betrieb_min; vorschlagout[1] = suggestdata.kinderkrippe_betrieb_vorschlag; vorschlagout[2] = suggestdata.kinderkrippe_betrieb_max; vorschlagout[3] = suggestdata.kinderkrippe_betrieb_quelle; vorschlagout[4] = suggestdata.kinderkrippe_betrieb_jahr;vorschlagmittabelle = true; }
                     if (inptxtbox.Name == "inp_kinderkrippe_jaehrlichefoerderungprokind") { infoout = infodata.kinderkrippe_jaehrlichefoerderungprokind; }
-                    if (inptxtbox.Name == "inp_kinderkrippe_gruppengroesse") { infoout = infodata.kinderkrippe_gruppengroesse; vorschlagout[1] = suggestdata.kiga_gruppengroesse; }
+                    if (inptxtbox.Name == "inp_kinderkrippe_gruppengroesse") { infoout = infodata.kinderkrippe_gruppengroesse; vorschlagout[1] = suggestdata.kinderkrippe_gruppengroesse; }
 
                     if (inptxtbox.Name == "inp_kiga_verfuegbarekapazitaet") { infoout = infodata.kiga_verfuegbarekapazitaet; }
                     if (inptxtbox.Name == "inp_kiga_kostenansatzerweiterungsmassnahmenprokind") { infoout = infodata.kiga_kostenansatzerweiterungsmassnahmenprokind; vorschlagout[0] = suggestdata.kiga_herstellung_min; vorschlagout[1] = suggestdata.kiga_herstellung_vorschlag; vorschlagout[2] = suggestdata.kiga_herstellung_max; vorschlagout[3] = suggestdata.kiga_herstellung_quelle; vorschlagout[4] = suggestdata.kiga_herstellung_jahr;vorschlagmittabelle = true; }
@@ -278,7 +278,7 @@ namespace folgekostenrechner.modules
                     if (inptxtbox.Name == "inp_grundschule_einmaligefoerderungen") { infoout = infodata.grundschule_einmaligefoerderungen; }
                     if (inptxtbox.Name == "inp_grundschule_betriebskostenprokind") { infoout = infodata.grundschule_betriebskostenprokind; vorschlagout[0] = suggestdata.grundschule_betrieb_min; vorschlagout[1] = suggestdata.grundschule_betrieb_vorschlag; vorschlagout[2] = suggestdata.grundschule_betrieb_max; vorschlagout[3] = suggestdata.grundschule_betrieb_quelle; vorschlagout[4] = suggestdata.grundschule_betrieb_jahr;vorschlagmittabelle = true; }
                     if (inptxtbox.Name == "inp_grundschule_jaehrlichefoerderungprokind") { infoout = infodata.grundschule_jaehrlichefoerderungprokind; }
-                    if (inptxtbox.Name == "inp_grundschule_gruppengroesse") { infoout = infodata.grundschule_gruppengroesse; vorschlagout[1] = suggestdata.kiga_gruppengroesse; }
+                    if (inptxtbox.Name == "inp_grundschule_gruppengroesse") { infoout = infodata.grundschule_gruppengroesse; vorschlagout[1] = suggestdata.grundschule_gruppengroesse; }
                 }
             
         
