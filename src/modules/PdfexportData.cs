@@ -3,8 +3,8 @@
  * included, and two flags for what happens to the finished file. As in the chart data class, every
  * property uses a static backing field, so all instances share one set of options. Each setter
  * stores the value and then raises PropertyChanged on its own instance with the property name.
- * Every flag starts false and the path starts null, so before anything is set no section is
- * selected and neither saving nor showing is requested.
+ * Every flag starts false and the path starts empty, so before anything is set no section is
+ * selected, no picture is added and neither saving nor showing is requested.
  */
 using System.ComponentModel;
 
@@ -40,7 +40,7 @@ namespace folgekostenrechner.modules
             get { return _filepath_bild; }
             set { _filepath_bild = value; OnPropertyChanged(new PropertyChangedEventArgs("filepath_bild")); }
         }
-        private static string _filepath_bild;
+        private static string _filepath_bild = "";
 
         /// <summary>
         /// Paired with filepath_bild by name only; either one can be set without the other.

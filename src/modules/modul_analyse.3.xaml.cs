@@ -111,6 +111,10 @@ namespace folgekostenrechner.modules
 			usrctrl_analysedetails.usrctrl_analysedetails_demographie.datgrAnalyseDetailsDemographie_Jahre.Visibility = Visibility.Visible;
 			usrctrl_analysedetails.usrctrl_analysedetails_demographie_sozialeinfrastruktur.datgrAnalyseDetailsDemographieSozialeInfrastruktur_Jahre.Visibility = Visibility.Visible;
 
+			// the open section (statische analyse, liquidität, ...) switches its grids too; this runs
+			// before temp_selectedszenario is set below, which switchszenario compares against
+			usrctrl_analysedetails.switchszenario(szenario);
+
 			// The three checks compare exactly with "a", "b" and "c", so an uppercase letter or
 			// any other value changes no style, label or grid, while the overview has already been
 			// collapsed and the year grids shown above.

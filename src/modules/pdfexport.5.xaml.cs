@@ -259,10 +259,9 @@ namespace folgekostenrechner.modules
             table.AddCell(cellBorderBottom);
 
             int dl;
-            // Only the years after the development phase are listed; for a total of 30 years and a
-            // development phase of 5, 25 rows are shown, counted from index 5 of the source
-            // columns.
-            int vtblzraumzeitraum = betrachtungszeitraum_gesamt - betrachtungszeitraum_entwicklungsphase;
+            // Only the settlement phase is listed, its last year included; for a total of 29 and a
+            // development phase of 5, 25 rows are shown, source columns 5 to 29.
+            int vtblzraumzeitraum = betrachtungszeitraum_gesamt - betrachtungszeitraum_entwicklungsphase + 1;
             string[][] rowldata = new string[vtblzraumzeitraum][];
             for (dl = 0; dl < vtblzraumzeitraum; dl++)
             {

@@ -416,8 +416,8 @@ namespace folgekostenrechner.modules
 
 
         /// <summary>
-        /// Unlike the static and dynamic summaries, the liquidity charts are always included; no
-        /// export flag is checked here.
+        /// As in the static and dynamic summaries, the liquidity charts are included only when
+        /// export_liquiditaetsrechnung_grafik is set.
         /// </summary>
         private void create_liquiditaetsrechnung_zusammenfassung(Document doc, string szenario)
         {
@@ -444,28 +444,31 @@ namespace folgekostenrechner.modules
                 this.create_title(doc, "Liquiditätsrechnung Zusammenfassung Szenario " + szenario_letter);
                 doc.Add(table_summary);
 
-                this.create_newpage(doc, subject: "Liquiditätsrechnung Zusammenfassung", szenario: szenario_letter);
+                if (this.pdfexportdata.export_liquiditaetsrechnung_grafik)
+                {
+                    this.create_newpage(doc, subject: "Liquiditätsrechnung Zusammenfassung", szenario: szenario_letter);
 
-                ChartArea chartarea_saldo = this.create_chartarea("Liquiditätsrechnung", chartarea_axis_font);
-                ChartArea chartarea_vg = this.create_chartarea("Liquiditätsrechnung", chartarea_axis_font);
-                Legend chart_legend_saldo = this.create_legend("Liquiditätsrechnung", legend_font);
-                Legend chart_legend_vg = this.create_legend("Liquiditätsrechnung", legend_font);
-                Chart chart_saldo = this.create_chart(szenario, "Liquiditätsrechnung Saldo", chartarea_saldo, chart_legend_saldo);
-                Chart chart_ortsgemeinde = this.create_chart(szenario, "Liquiditätsrechnung", chartarea, chart_legend);
-                Chart chart_vg = this.create_chart(szenario, "Liquiditätsrechnung Verbandsgemeinde", chartarea_vg, chart_legend_vg);
+                    ChartArea chartarea_saldo = this.create_chartarea("Liquiditätsrechnung", chartarea_axis_font);
+                    ChartArea chartarea_vg = this.create_chartarea("Liquiditätsrechnung", chartarea_axis_font);
+                    Legend chart_legend_saldo = this.create_legend("Liquiditätsrechnung", legend_font);
+                    Legend chart_legend_vg = this.create_legend("Liquiditätsrechnung", legend_font);
+                    Chart chart_saldo = this.create_chart(szenario, "Liquiditätsrechnung Saldo", chartarea_saldo, chart_legend_saldo);
+                    Chart chart_ortsgemeinde = this.create_chart(szenario, "Liquiditätsrechnung", chartarea, chart_legend);
+                    Chart chart_vg = this.create_chart(szenario, "Liquiditätsrechnung Verbandsgemeinde", chartarea_vg, chart_legend_vg);
 
-                // convert chart element to image
-                iTextSharp.text.Image chart_saldo_asimage = this.chart_toimage(chart_saldo, this.aspect_chart_stat_dynam_liquid, this.scalepercent_chart_stat_dynam_liquid);
-                iTextSharp.text.Image chart_ortsgemeinde_asimage = this.chart_toimage(chart_ortsgemeinde, this.aspect_chart_stat_dynam_liquid, this.scalepercent_chart_stat_dynam_liquid);
-                iTextSharp.text.Image chart_vg_asimage = this.chart_toimage(chart_vg, this.aspect_chart_stat_dynam_liquid, this.scalepercent_chart_stat_dynam_liquid);
+                    // convert chart element to image
+                    iTextSharp.text.Image chart_saldo_asimage = this.chart_toimage(chart_saldo, this.aspect_chart_stat_dynam_liquid, this.scalepercent_chart_stat_dynam_liquid);
+                    iTextSharp.text.Image chart_ortsgemeinde_asimage = this.chart_toimage(chart_ortsgemeinde, this.aspect_chart_stat_dynam_liquid, this.scalepercent_chart_stat_dynam_liquid);
+                    iTextSharp.text.Image chart_vg_asimage = this.chart_toimage(chart_vg, this.aspect_chart_stat_dynam_liquid, this.scalepercent_chart_stat_dynam_liquid);
 
 
-                this.create_title(doc, "Liquiditätsrechnung Saldo", true);
-                doc.Add(chart_saldo_asimage);
-                this.create_title(doc, "Liquiditätsrechnung Ortsgemeinde", true);
-                doc.Add(chart_ortsgemeinde_asimage);
-                this.create_title(doc, "Liquiditätsrechnung Verbandsgemeinde", true);
-                doc.Add(chart_vg_asimage);
+                    this.create_title(doc, "Liquiditätsrechnung Saldo", true);
+                    doc.Add(chart_saldo_asimage);
+                    this.create_title(doc, "Liquiditätsrechnung Ortsgemeinde", true);
+                    doc.Add(chart_ortsgemeinde_asimage);
+                    this.create_title(doc, "Liquiditätsrechnung Verbandsgemeinde", true);
+                    doc.Add(chart_vg_asimage);
+                }
             }
             if (this.inputdata.verwaltungsstruktur != "Ortsgemeinde")
             {
@@ -474,11 +477,14 @@ namespace folgekostenrechner.modules
                 this.create_title(doc, "Liquiditätsrechnung Zusammenfassung Szenario " + szenario_letter);
                 doc.Add(table_summary);
 
-                // convert chart element to image
-                iTextSharp.text.Image chart_asimage = this.chart_toimage(this.create_chart(szenario, "Liquiditätsrechnung", chartarea, chart_legend), this.aspect_chart_stat_dynam_liquid, this.scalepercent_chart_stat_dynam_liquid);
+                if (this.pdfexportdata.export_liquiditaetsrechnung_grafik)
+                {
+                    // convert chart element to image
+                    iTextSharp.text.Image chart_asimage = this.chart_toimage(this.create_chart(szenario, "Liquiditätsrechnung", chartarea, chart_legend), this.aspect_chart_stat_dynam_liquid, this.scalepercent_chart_stat_dynam_liquid);
 
-                // add chart to current document
-                doc.Add(chart_asimage);
+                    // add chart to current document
+                    doc.Add(chart_asimage);
+                }
             }
         }
 
