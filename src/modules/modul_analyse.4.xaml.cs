@@ -75,8 +75,10 @@ namespace folgekostenrechner.modules
             double verkehrsflaechen = ToDouble(inputdata.verkehrsflaechen);
             double gruenflaechen = ToDouble(inputdata.gruenflaechen);
             double sonstigeflaechen = ToDouble(inputdata.sonstigeflaechen);
-            double bebauungsdichte = ToDouble(inputdata.bebauungsdichte);
-            double einwohnerjewohneinheit = ToDouble(inputdata.einwohnerjewohneinheit);
+            string bebauungsdichte_eingabe = inputdata.bebauungsdichte;
+            double bebauungsdichte = ToDouble(bebauungsdichte_eingabe);
+            string einwohnerjewohneinheit_eingabe = inputdata.einwohnerjewohneinheit;
+            double einwohnerjewohneinheit = ToDouble(einwohnerjewohneinheit_eingabe);
             double durchschnittlichestrassenbreite = ToDouble(inputdata.durchschnittlichestrassenbreite);
 
             //Baugebiet: Verfahren und Planung
@@ -528,15 +530,15 @@ namespace folgekostenrechner.modules
             }
 
             // beide Ebenen rechnen; die Verbandsgemeinde nur für eine Ortsgemeinde, sonst bleiben Verbandsgemeinde und Saldo leer
-            // die Verbandsgemeinde hat keine eigenen Zeilen und Zahlungen (Nullreihe)
+            // (die Verbandsgemeinde hat keine eigenen Zeilen und Zahlungen: Nullreihe keine)
             double[] keine = new double[n];
-            double[][][] haupt = ebene_berechnen(false, s, steuerkraftmesszahl, null, ew, preis, abzinsung, zins, sozfoerd, techbau, oekolaufend, sozbau, grunderwerb);
+            double[][][] haupt = ebene_berechnen(false, verwaltungsstruktur, s, steuerkraftmesszahl, null, ew, preis, abzinsung, zins, sozfoerd, techbau, oekolaufend, sozbau, grunderwerb);
             double[][][] verband = new double[3][][];
             double[][][] saldo = new double[3][][];
             double[][][] gesamt = haupt;
             if (ortsgemeinde)
             {
-                verband = ebene_berechnen(true, ergebniszeilen_anlegen(n), keine, haupt[0][56], ew, preis, abzinsung, zins, keine, keine, keine, keine, keine);
+                verband = ebene_berechnen(true, verwaltungsstruktur, ergebniszeilen_anlegen(n), keine, haupt[0][56], ew, preis, abzinsung, zins, keine, keine, keine, keine, keine);
                 for (int i = 0; i < 3; i++)
                 {
                     saldo[i] = ebenen_addieren(haupt[i], verband[i]);
@@ -612,8 +614,8 @@ namespace folgekostenrechner.modules
             allgemein[0].Fields[5].StrValue = jahre[0].ToString();
             allgemein[0].Fields[6].StrValue = jahre[E].ToString();
             allgemein[0].Fields[7].StrValue = jahre[0] + " bis " + jahre[G];
-            allgemein[0].Fields[8].StrValue = inputdata.bebauungsdichte + " Wohneinheiten / ha Nettobauland";
-            allgemein[0].Fields[9].StrValue = inputdata.einwohnerjewohneinheit + " Einwohner / Wohneinheit";
+            allgemein[0].Fields[8].StrValue = bebauungsdichte_eingabe + " Wohneinheiten / ha Nettobauland";
+            allgemein[0].Fields[9].StrValue = einwohnerjewohneinheit_eingabe + " Einwohner / Wohneinheit";
             string[] flaechentext = new string[5];
             for (int i = 0; i < 5; i++)
             {
@@ -995,15 +997,14 @@ namespace folgekostenrechner.modules
         /// Eigenkapitalquote und Darlehensform, Kassenkredit / Guthaben und die Summen. Rückgabe: statische Analyse,
         /// dynamische Analyse, Liquiditätsrechnung.
         /// </summary>
-        private double[][][] ebene_berechnen(bool verbandsgemeinde, double[][] s, double[] steuerkraftmesszahl, double[] umlageortsgemeinde,
+        private double[][][] ebene_berechnen(bool verbandsgemeinde, string verwaltungsstruktur, double[][] s, double[] steuerkraftmesszahl, double[] umlageortsgemeinde,
             double[] ew, double[] preis, double[] abzinsung, double zins,
             double[] sozfoerd, double[] techbau, double[] oekolaufend, double[] sozbau, double[] grunderwerb)
         {
             int n = preis.Length;
             int G = n - 1;
 
-            //Kommune und Finanzausgleich
-            string verwaltungsstruktur = inputdata.verwaltungsstruktur;
+            //Finanzausgleich
             double grundbetragfuerbedarfsmesszahl = ToDouble(inputdata.grundbetragfuerbedarfsmesszahl);
             double kreisumlagesatz = ToDouble(inputdata.kreisumlagesatz);
             double verbandsgemeindeumlagesatz = ToDouble(inputdata.verbandsgemeindeumlagesatz);
