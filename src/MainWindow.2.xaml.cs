@@ -98,14 +98,11 @@ public partial class MainWindow : Window
       set;
     }
     /// <summary>
-    /// Handles the window's Closing event. The export window is closed first, so it is never left
-    /// open once the main window goes. Shutdown is only requested when the user picks Yes, or when
-    /// no module reports unsaved changes.
+    /// Handles the window's Closing event. The export window is closed whenever the closing goes
+    /// ahead, so it is never left open once the main window goes. Shutdown is only requested when
+    /// the user picks Yes, or when no module reports unsaved changes.
     /// </summary>
     private void closingfkr(object sender, CancelEventArgs e) {
-      if(pdfexportopen) {
-        pdfexportfenster.Close();
-      }
       // Any one of the four modules with unsaved changes triggers the prompt. Every module's flag
       // is checked, so edits in any of the four sections count.
       if(modulkommune.filechanged || modulbaugebiet.filechanged || modulsozialeinfrastruktur.filechanged || modulszenarien.filechanged) {
@@ -115,6 +112,9 @@ public partial class MainWindow : Window
           // still exists. Moving the focus first commits a pending edit to inputdata, as before the
           // other saves.
           System.Windows.Input.FocusManager.SetFocusedElement(this, lbl_inv_controllabel);
+          if(pdfexportopen) {
+            pdfexportfenster.Close();
+          }
           savefile_select();
           System.Windows.Application.Current.Shutdown();
           return;
@@ -122,6 +122,9 @@ public partial class MainWindow : Window
         // No skips the save and returns without setting Cancel, so the closing goes ahead and the
         // changes are dropped.
         if(r==MessageBoxResult.No) {
+          if(pdfexportopen) {
+            pdfexportfenster.Close();
+          }
           return;
         }
         // Cancel, or closing the dialog, keeps the window open with all data as it was. Cancel is
@@ -130,6 +133,9 @@ public partial class MainWindow : Window
         return;
       }
       // Nothing changed in any module, so the application shuts down without asking.
+      if(pdfexportopen) {
+        pdfexportfenster.Close();
+      }
       System.Windows.Application.Current.Shutdown();
     }
     private void inputdata_initiation() {
