@@ -710,11 +710,10 @@ namespace folgekostenrechner
                     }
                     // Gross and net building land are converted from hectares to m², and nblfaktor
                     // is the net-to-gross ratio. Example: 3 ha / 4 ha gives 30000 / 40000 = 0.75.
-                    // A gross area of zero does not throw with doubles; it yields NaN or Infinity,
-                    // which then flows into the percentages below.
+                    // A gross area of zero gives a factor and percentages of zero.
                     double qm_brutto = ToDouble(inputdata.bruttobauland) * 10000;
                     double qm_netto = ToDouble(inputdata.nettobauland) * 10000;
-                    double nblfaktor = (qm_netto / qm_brutto);
+                    double nblfaktor = qm_brutto > 0 ? (qm_netto / qm_brutto) : 0;
                     double nblflaeche_durchumlegung = (ToDouble(inputdata.groessedurchumlegungzugefallenerflaechen));
                     double nblflaeche_kommunalbeiprojektbeginn = (ToDouble(inputdata.groessekommunalerflaechenbeiprojektbeginn));
                     // Municipal land after readjustment is the land held at project start plus the
@@ -732,11 +731,11 @@ namespace folgekostenrechner
                     modulbaugebiet.inp_werteingeworfenergrundstuecke.Text = datenaufbereitung_double((nblflaeche_kommunalbeiprojektbeginn * nblflaeche_wertdereingeworfenengrundstuecke));
                     // Percentages are shares of gross land in m². Example: 8000 / 40000 * 100 =
                     // 20.
-                    modulbaugebiet.inp_kommunalerflaechenanteilbeiprojektbeginn.Text = datenaufbereitung_double((nblflaeche_kommunalbeiprojektbeginn / qm_brutto * 100));
-                    modulbaugebiet.inp_kommunalerflaechenanteilnachumlegung.Text = datenaufbereitung_double((nblflaeche_kommunalnachumlegung / qm_brutto * 100));
+                    modulbaugebiet.inp_kommunalerflaechenanteilbeiprojektbeginn.Text = datenaufbereitung_double(qm_brutto > 0 ? (nblflaeche_kommunalbeiprojektbeginn / qm_brutto * 100) : 0);
+                    modulbaugebiet.inp_kommunalerflaechenanteilnachumlegung.Text = datenaufbereitung_double(qm_brutto > 0 ? (nblflaeche_kommunalnachumlegung / qm_brutto * 100) : 0);
                     // The share at sale also includes the land still to be acquired. Example:
                     // (10000 + 4000) / 40000 * 100 = 35.
-                    modulbaugebiet.inp_kommunalerflaechenanteilbeiabverkauf.Text = datenaufbereitung_double(((nblflaeche_kommunalnachumlegung + nblflaeche_zuerwerben) / qm_brutto * 100));
+                    modulbaugebiet.inp_kommunalerflaechenanteilbeiabverkauf.Text = datenaufbereitung_double(qm_brutto > 0 ? ((nblflaeche_kommunalnachumlegung + nblflaeche_zuerwerben) / qm_brutto * 100) : 0);
                     modulbaugebiet.inp_wertzuerwerbendergrundstuecke.Text = datenaufbereitung_double(nblflaeche_wertzuerwerbengrundstuecke);
                     // The readjustment area is shown unformatted as read from the file, unlike the
                     // neighbouring fields, which go through datenaufbereitung_double.
@@ -923,11 +922,14 @@ namespace folgekostenrechner
                 // day.month.year.
                 string time = fileinfo.LastWriteTime.ToString("dd.MM.yyyy");
                 txt_head_loadedinfo.Text = "Geladen: " + "" + name + "" + "  (" + time + ")";
-                // With an empty area name the header line is not touched, so the text from a
-                // previously loaded file stays.
+                // With an empty area name the header line is cleared.
                 if (inputdata.baugebietname != "")
                 {
                     txt_head_baugebietname.Text = "Baugebiet: " + "" + inputdata.baugebietname;
+                }
+                else
+                {
+                    txt_head_baugebietname.Text = "";
                 }
 
                 // valueschanged is set in all four modules because every field was just replaced.
