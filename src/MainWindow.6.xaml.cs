@@ -141,9 +141,9 @@ namespace folgekostenrechner
                 {
                     string zusatz = "";
                     // For magnitudes below 1, the format "#,0.##" already prints a leading 0. This
-                    // adds a second one, so 0.4 is printed as "00,4" under a German culture.
+                    // adds no second one, so 0.4 is printed as "0,4" under a German culture.
                     if (In > -1 && In < 1)
-                        { zusatz = "0"; }               //PRINT 4 --> 0.,4      PRINT 4.11 --> 0.,41
+                        { zusatz = ""; }               //PRINT 4 --> 0.,4      PRINT 4.11 --> 0.,41
                     if (In < 0) //NEGATIVE ZAHL
                     {
                         In = In * -1;                   //PRINT -4 --> - .,4    PRINT -4.11 --> - .,41
