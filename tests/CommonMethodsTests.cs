@@ -38,6 +38,7 @@ namespace folgekostenrechner.Tests
         [InlineData(-1234.567, "- 1.234,57")]
         [InlineData(0.5, "0,5")]
         [InlineData(-0.25, "- 0,25")]
+        [InlineData(0.996, "1")]
         public void datenaufbereitung_double_formats_for_display(double value, string expected)
         {
             Assert.Equal(expected, met.datenaufbereitung_double(value));

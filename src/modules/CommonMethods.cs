@@ -49,7 +49,7 @@ namespace folgekostenrechner.modules
             // null input throws inside the try and is returned unchanged.
             try
             {
-                string[] values = In.Split(' ');
+                string[] values = In.Replace("- ", "-").Split(' ');
                 return values[0];
 
             }
@@ -104,7 +104,7 @@ namespace folgekostenrechner.modules
                     string ergaenzewert = "";
                     // The format "#,#.##" drops the leading zero. Prepending "0" turns 0.5 into
                     // "0,5" under a German culture, not ",5".
-                    if (In > -1 && In < 1)
+                    if (In > -1 && In < 1 && Math.Abs(In).ToString("#,#.##") != "1")
                     {
                         ergaenzewert = "0";
                     }
