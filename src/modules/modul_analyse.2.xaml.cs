@@ -27,11 +27,12 @@ namespace folgekostenrechner.modules
             usrctrl_analyseuebersicht.txt_analyseuebersicht_maintitle_part1.Text = "\""+inputdata.baugebietname+"\"";
 
             // The municipality part of the title is set only when a name was entered; with an
-            // empty name the text block keeps whatever it held before, including a name from an
-            // earlier run.
+            // empty name the text block is cleared.
             if(inputdata.namederkommune != ""){
                 usrctrl_analyseuebersicht.txt_analyseuebersicht_maintitle_part2.Text =
                 " in "+inputdata.namederkommune+" ("+inputdata.verwaltungsstruktur+")";
+            } else {
+                usrctrl_analyseuebersicht.txt_analyseuebersicht_maintitle_part2.Text = "";
             }
             // data_uebersicht_allgemein[0] holds the general settings as display strings at fields
             // 3 to 9; the indexes must match the order in which the analysis fills that row.
