@@ -221,7 +221,7 @@ namespace folgekostenrechner.modules
                     string zeropart = "";
                     // The "#,#.##" format prints no leading zero for values between -1 and 1, so
                     // it is added by hand. For 0.25 the output becomes "0,25" rather than ",25".
-                    if((In > -1)&&(In<1))
+                    if((In > -1)&&(In<1)&&(Math.Abs(In).ToString("#,#.##") != "1"))
                     {
                         zeropart = "0";
                     }
