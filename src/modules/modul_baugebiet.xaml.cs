@@ -1765,7 +1765,7 @@ namespace folgekostenrechner.modules
 
                 if(senderitem.Name == "inp_groessezuerwerbenderflaeche")
                 {
-                    flaeche_abg = Math.Floor(flaeche_bruttobauland_qm - ToDouble(this.inputdata.groessedurchumlegungzugefallenerflaechen) * nettobaulandverhaeltnis - ToDouble(this.inputdata.groessekommunalerflaechenbeiprojektbeginn));
+                    flaeche_abg = Math.Floor(flaeche_bruttobauland_qm - ToDouble(this.inputdata.groessedurchumlegungzugefallenerflaechen) / nettobaulandverhaeltnis - ToDouble(this.inputdata.groessekommunalerflaechenbeiprojektbeginn));
                     validationtext = this.met.inputvalidation_double
                         (this.inp_groessezuerwerbenderflaeche
                         , false, 0
@@ -2044,9 +2044,9 @@ namespace folgekostenrechner.modules
         /// <summary>
         /// Runs after a land-distribution field has been validated. Other land is whatever gross
         /// land leaves after net land, traffic areas and green areas. If those three exceed gross
-        /// land, the field just edited is reduced by the overshoot so the sum fits exactly and
-        /// other land becomes 0. Example: gross 10, net 6, traffic 3, green 2 gives other land of
-        /// −1, so editing green land leaves it at 1,000.
+        /// land, the field just edited is reduced by the overshoot (gross land is raised instead)
+        /// so the sum fits exactly and other land becomes 0. Example: gross 10, net 6, traffic 3,
+        /// green 2 gives other land of −1, so editing green land leaves it at 1,000.
         /// </summary>
         private void inputlostfocus_flaechenverteilung(object sender, RoutedEventArgs e)
         {
@@ -2070,7 +2070,7 @@ namespace folgekostenrechner.modules
 
                         if(senderitem.Name == "inp_bruttobauland")
                         {
-                            bruttobauland = bruttobauland - restbetrag_negiert;
+                            bruttobauland = bruttobauland + restbetrag_negiert;
                         }
                         if(senderitem.Name == "inp_nettobauland")
                         {
@@ -2135,7 +2135,7 @@ namespace folgekostenrechner.modules
                 // übertragung der absoluten/relativen Angabe
                 if(senderitem.Name == "inp_nettobauland")
                 {
-                    if(this.inputdata.boolabsolutrelativ_verwaltungskosten == "absolut")
+                    if(this.inputdata.boolabsolutrelativ_verwaltungskosten == "absolut" && nettobauland > 0)
                     {
                         this.inp_verwaltungskostenrelativ.Text = datenaufbereitung_double(
                             ToDouble(this.inputdata.verwaltungskostenabsolut) / (nettobauland * 10000));
@@ -2148,7 +2148,7 @@ namespace folgekostenrechner.modules
                     }
 
 
-                    if(this.inputdata.boolabsolutrelativ_staedtebaulicheplanungkosten == "absolut")
+                    if(this.inputdata.boolabsolutrelativ_staedtebaulicheplanungkosten == "absolut" && nettobauland > 0)
                     {
                         this.inp_staedtebaulicheplanungkostenrelativ.Text = datenaufbereitung_double(
                             ToDouble(this.inputdata.staedtebaulicheplanungkostenabsolut) / (nettobauland * 10000));
@@ -2161,7 +2161,7 @@ namespace folgekostenrechner.modules
                     }
 
 
-                    if(this.inputdata.boolabsolutrelativ_ingenieursplanungkosten == "absolut")
+                    if(this.inputdata.boolabsolutrelativ_ingenieursplanungkosten == "absolut" && nettobauland > 0)
                     {
                         this.inp_ingenieursplanungkostenrelativ.Text = datenaufbereitung_double(
                             ToDouble(this.inputdata.ingenieursplanungkostenabsolut) / (nettobauland * 10000));
@@ -2174,7 +2174,7 @@ namespace folgekostenrechner.modules
                     }
 
 
-                    if(this.inputdata.boolabsolutrelativ_vermessungskosten == "absolut")
+                    if(this.inputdata.boolabsolutrelativ_vermessungskosten == "absolut" && nettobauland > 0)
                     {
                         this.inp_vermessungskostenrelativ.Text = datenaufbereitung_double(
                             ToDouble(this.inputdata.vermessungskostenabsolut) / (nettobauland * 10000));
@@ -2414,7 +2414,7 @@ namespace folgekostenrechner.modules
                     ToDouble(this.inp_nettobauland.Text) * 10000;
 
                 double nettobaulandverhaeltnis =
-                    nettobauland_qm / bruttobauland_qm;
+                    bruttobauland_qm > 0 ? nettobauland_qm / bruttobauland_qm : 0;
 
 
 
@@ -2450,15 +2450,15 @@ namespace folgekostenrechner.modules
                     datenaufbereitung_double(flaeche_ein * qm_ein_euro);
 
                 this.inp_kommunalerflaechenanteilbeiprojektbeginn.Text =
-                    datenaufbereitung_double((flaeche_ein / bruttobauland_qm) * 100);
+                    datenaufbereitung_double(bruttobauland_qm > 0 ? (flaeche_ein / bruttobauland_qm) * 100 : 0);
 
                 this.inp_kommunalerflaechenanteilnachumlegung.Text =
-                    datenaufbereitung_double((flaeche_kommunal_gesamt / bruttobauland_qm) * 100);
+                    datenaufbereitung_double(bruttobauland_qm > 0 ? (flaeche_kommunal_gesamt / bruttobauland_qm) * 100 : 0);
 
                 // The share at sale adds up the land from reallocation, the land owned at the
                 // start and the land still to be acquired, all measured against gross land.
                 this.inp_kommunalerflaechenanteilbeiabverkauf.Text =
-                    datenaufbereitung_double(((flaeche_neu_z + flaeche_ein + flaeche_abg) / bruttobauland_qm) * 100);
+                    datenaufbereitung_double(bruttobauland_qm > 0 ? ((flaeche_neu_z + flaeche_ein + flaeche_abg) / bruttobauland_qm) * 100 : 0);
 
                 if(qm_abg_euro <= 0)
                 {
