@@ -149,7 +149,7 @@ namespace folgekostenrechner.modules
                     string prefix = "";
                     // The "#,#.##" format writes no leading zero, so "0" is prepended for values
                     // between -1 and 1. Example: 0.5 gives "0,5", -0.25 gives "- 0,25".
-                    if (In > -1 && In < 1) prefix = "0";
+                    if (In > -1 && In < 1 && Math.Abs(In).ToString("#,#.##") != "1") prefix = "0";
                     if (In < 0)
                     {
                         In = In * -1;
