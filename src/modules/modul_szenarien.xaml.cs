@@ -1315,10 +1315,9 @@ namespace folgekostenrechner.modules
                         }
                         if (szenarioaufsiedlungsverlauf == "logarithmisch")
                         {
-                            // Logarithmic build-out uses absolute tz + 1, not years since
-                            // settlement start. With a delay it starts above the linear curve.
-                            // Example: ln(1) = 0 at tz 0, and ln(5) / ln(5) = 1 at tz 4.
-                            zeekinderkrippe[tz] = Math.Round((Math.Log(tz + 1) / Math.Log(szenarioaufsiedlungmaximal + 1) * szenarioauslastung * kapazitaet));
+                            // Logarithmic build-out counts years since settlement start, plus 1.
+                            // Without a delay, for example: ln(1) = 0 at tz 0, and ln(5) / ln(5) = 1 at tz 4.
+                            zeekinderkrippe[tz] = Math.Round((Math.Log(tz - tz_versatz + 1) / Math.Log(szenarioaufsiedlungmaximal + 1) * szenarioauslastung * kapazitaet));
                         }
                         if (szenarioaufsiedlungsverlauf == "logistisch")
                         {
@@ -1350,7 +1349,7 @@ namespace folgekostenrechner.modules
                         }
                         if (szenarioaufsiedlungsverlauf == "logarithmisch")
                         {
-                            zeekiga[tz] = Math.Round((Math.Log(tz + 1) / Math.Log(szenarioaufsiedlungmaximal + 1) * szenarioauslastung * kapazitaet));
+                            zeekiga[tz] = Math.Round((Math.Log(tz - tz_versatz + 1) / Math.Log(szenarioaufsiedlungmaximal + 1) * szenarioauslastung * kapazitaet));
                         }
                         if (szenarioaufsiedlungsverlauf == "logistisch")
                         {
@@ -1380,7 +1379,7 @@ namespace folgekostenrechner.modules
                         }
                         if (szenarioaufsiedlungsverlauf == "logarithmisch")
                         {
-                            zeegrundschule[tz] = Math.Round((Math.Log(tz + 1) / Math.Log(szenarioaufsiedlungmaximal + 1) * szenarioauslastung * kapazitaet));
+                            zeegrundschule[tz] = Math.Round((Math.Log(tz - tz_versatz + 1) / Math.Log(szenarioaufsiedlungmaximal + 1) * szenarioauslastung * kapazitaet));
                         }
                         if (szenarioaufsiedlungsverlauf == "logistisch")
                         {
@@ -1676,6 +1675,10 @@ namespace folgekostenrechner.modules
                     inp_a_kinderkrippe_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kokindergartenkinderkrippe);
                     inputdata.a_kinderkrippe_kostenansatzerweiterungsmassnahmen = datenaufbereitung_double(kokindergartenkinderkrippe);
                 }
+                else
+                {
+                    kokindergartenkinderkrippe = ToDouble(inp_a_kinderkrippe_kostenansatzerweiterungsmassnahmen.Text);
+                }
                 inp_a_kinderkrippe_einmaligefoerderungen.Text = datenaufbereitung_double(fördersummekinderkrippe);
 
                 //Ausgabe 4 Saldo
@@ -1687,6 +1690,10 @@ namespace folgekostenrechner.modules
                     inp_a_kiga_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kokindergartenkiga);
                     inputdata.a_kiga_kostenansatzerweiterungsmassnahmen = datenaufbereitung_double(kokindergartenkiga);
                 }
+                else
+                {
+                    kokindergartenkiga = ToDouble(inp_a_kiga_kostenansatzerweiterungsmassnahmen.Text);
+                }
                 inp_a_kiga_einmaligefoerderungen.Text = datenaufbereitung_double(fördersummekiga);
 
                 //Ausgabe 6 Saldo
@@ -1697,6 +1704,10 @@ namespace folgekostenrechner.modules
                 {
                     inp_a_grundschule_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kokindergartengrundschule);
                     inputdata.a_grundschule_kostenansatzerweiterungsmassnahmen = datenaufbereitung_double(kokindergartengrundschule);
+                }
+                else
+                {
+                    kokindergartengrundschule = ToDouble(inp_a_grundschule_kostenansatzerweiterungsmassnahmen.Text);
                 }
 
                 inp_a_grundschule_einmaligefoerderungen.Text = datenaufbereitung_double(fördersummegrundschule);
@@ -1799,6 +1810,10 @@ namespace folgekostenrechner.modules
                     inp_b_kinderkrippe_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kokindergartenkinderkrippe);
                     inputdata.b_kinderkrippe_kostenansatzerweiterungsmassnahmen = datenaufbereitung_double(kokindergartenkinderkrippe);
                 }
+                else
+                {
+                    kokindergartenkinderkrippe = ToDouble(inp_b_kinderkrippe_kostenansatzerweiterungsmassnahmen.Text);
+                }
                 inp_b_kinderkrippe_einmaligefoerderungen.Text = datenaufbereitung_double(fördersummekinderkrippe);
 
                 //Ausgabe 4 Saldo
@@ -1810,6 +1825,10 @@ namespace folgekostenrechner.modules
                     inp_b_kiga_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kokindergartenkiga);
                     inputdata.b_kiga_kostenansatzerweiterungsmassnahmen = datenaufbereitung_double(kokindergartenkiga);
                 }
+                else
+                {
+                    kokindergartenkiga = ToDouble(inp_b_kiga_kostenansatzerweiterungsmassnahmen.Text);
+                }
                 inp_b_kiga_einmaligefoerderungen.Text = datenaufbereitung_double(fördersummekiga);
 
                 //Ausgabe 6 Saldo
@@ -1820,6 +1839,10 @@ namespace folgekostenrechner.modules
                 {
                     inp_b_grundschule_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kokindergartengrundschule);
                     inputdata.b_grundschule_kostenansatzerweiterungsmassnahmen = datenaufbereitung_double(kokindergartengrundschule);
+                }
+                else
+                {
+                    kokindergartengrundschule = ToDouble(inp_b_grundschule_kostenansatzerweiterungsmassnahmen.Text);
                 }
 
                 inp_b_grundschule_einmaligefoerderungen.Text = datenaufbereitung_double(fördersummegrundschule);
@@ -1920,6 +1943,10 @@ namespace folgekostenrechner.modules
                     inp_c_kinderkrippe_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kokindergartenkinderkrippe);
                     inputdata.c_kinderkrippe_kostenansatzerweiterungsmassnahmen = datenaufbereitung_double(kokindergartenkinderkrippe);
                 }
+                else
+                {
+                    kokindergartenkinderkrippe = ToDouble(inp_c_kinderkrippe_kostenansatzerweiterungsmassnahmen.Text);
+                }
                 inp_c_kinderkrippe_einmaligefoerderungen.Text = datenaufbereitung_double(fördersummekinderkrippe);
 
                 //Ausgabe 4 Saldo
@@ -1931,6 +1958,10 @@ namespace folgekostenrechner.modules
                     inp_c_kiga_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kokindergartenkiga);
                     inputdata.c_kiga_kostenansatzerweiterungsmassnahmen = datenaufbereitung_double(kokindergartenkiga);
                 }
+                else
+                {
+                    kokindergartenkiga = ToDouble(inp_c_kiga_kostenansatzerweiterungsmassnahmen.Text);
+                }
                 inp_c_kiga_einmaligefoerderungen.Text = datenaufbereitung_double(fördersummekiga);
 
                 //Ausgabe 6 Saldo
@@ -1941,6 +1972,10 @@ namespace folgekostenrechner.modules
                 {
                     inp_c_grundschule_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kokindergartengrundschule);
                     inputdata.c_grundschule_kostenansatzerweiterungsmassnahmen = datenaufbereitung_double(kokindergartengrundschule);
+                }
+                else
+                {
+                    kokindergartengrundschule = ToDouble(inp_c_grundschule_kostenansatzerweiterungsmassnahmen.Text);
                 }
 
                 inp_c_grundschule_einmaligefoerderungen.Text = datenaufbereitung_double(fördersummegrundschule);
