@@ -291,7 +291,7 @@ namespace folgekostenrechner.modules
             cellszenariolabel.BackgroundColor = new BaseColor(200, 220, 200);
             // The "Alle" row spans one row only. Its single hint uses scenario "a" data, which is
             // where the land calculation values are read from.
-            hinweistable.AddCell(create_cell_uebersicht_szenariolabel("Alle", true, false));
+            hinweistable.AddCell(cellszenariolabel);
             hinweistable.AddCell(create_cell_uebersicht_hinweise("a", "Baulandkalkulation", false));
 
             // The scenario label spans two rows so it sits beside both of its hint cells, Analyse
@@ -358,9 +358,9 @@ namespace folgekostenrechner.modules
             chart1.BorderWidth = 0;
             chart1.BorderWidthTop = 1;
             chart1.BorderWidthRight = 1;
-            // The value 1 is the iTextSharp center alignment, used both horizontally and
-            // vertically.
-            chart1.VerticalAlignment = 1;
+            // The value 1 is the iTextSharp horizontal center alignment. Vertically the contents
+            // are centered with ALIGN_MIDDLE.
+            chart1.VerticalAlignment = Element.ALIGN_MIDDLE;
             chart1.HorizontalAlignment = 1;
             chart1.PaddingTop = 10;
             chart1.PaddingBottom = 10;
@@ -371,7 +371,7 @@ namespace folgekostenrechner.modules
             chart2.BorderWidth = 0;
             chart2.BorderWidthTop = 1;
             chart2.BorderWidthRight = 1;
-            chart2.VerticalAlignment = 1;
+            chart2.VerticalAlignment = Element.ALIGN_MIDDLE;
             chart2.HorizontalAlignment = 1;
             chart2.PaddingTop = 10;
             chart2.PaddingBottom = 10;
@@ -385,7 +385,7 @@ namespace folgekostenrechner.modules
             // Only the last chart cell closes the table at the bottom, matching the bottom border
             // on the C label.
             chart3.BorderWidthBottom = 1;
-            chart3.VerticalAlignment = 1;
+            chart3.VerticalAlignment = Element.ALIGN_MIDDLE;
             chart3.HorizontalAlignment = 1;
             chart3.PaddingTop = 10;
             chart3.PaddingBottom = 10;
