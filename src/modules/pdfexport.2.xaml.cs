@@ -234,6 +234,8 @@ namespace folgekostenrechner.modules
             // The chart is drawn with a large 50-point font and then turned into an image, so the
             // text stays readable once the image is scaled down into the narrow table cell.
             iTextSharp.text.Image chart_flaechenverteilung_img = chart_toimage(chart_flaechenverteilung, 1.0, 8, 0f, 0f);
+            chart_flaechenverteilung.Dispose();
+            cfont.Dispose();
             chart_flaechenverteilung_img.BorderWidth = 0;
 
 
