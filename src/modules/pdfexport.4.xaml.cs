@@ -39,7 +39,7 @@ namespace folgekostenrechner.modules
 				font = new Font(Font.HELVETICA, fontsize, Font.BOLD);
 			}
 			PdfPCell cell = new PdfPCell(new Phrase(content, font));
-			cell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
+			cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
 			cell.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
 			cell.PaddingRight = 2;
 			cell.PaddingBottom = 4;
@@ -309,7 +309,7 @@ namespace folgekostenrechner.modules
 			if (type == "unit") { fontsize = 7.5f; }
 			Font font = new Font(fontfamily, fontsize, Font.NORMAL);
 			PdfPCell cell = new PdfPCell(new Phrase(content, font));
-			cell.VerticalAlignment = PdfPCell.ALIGN_CENTER;
+			cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
 			cell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
 			cell.PaddingLeft = 4;
 			cell.PaddingBottom = 4;
@@ -414,9 +414,9 @@ namespace folgekostenrechner.modules
 
 			for (ix = 0; ix < numberofcolums; ix++)
 			{
-				// A total of zero turns every percentage into NaN, and negative values can push
+				// A total of zero shows every percentage as 0, and negative values can push
 				// single shares above 100 %.
-				l_column_percent[ix] = Math.Round(l_column_double[ix] / l_total * 100, 2);
+				l_column_percent[ix] = l_total == 0 ? 0 : Math.Round(l_column_double[ix] / l_total * 100, 2);
 			}
 
 			PdfPTable outertable = new PdfPTable(1);
