@@ -309,7 +309,7 @@ namespace folgekostenrechner.modules
             for (int t = 0; t < 9; t++)
             {
                 iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(rowdata[t], dataFont));
-                cell.VerticalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+                cell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
                 cell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_RIGHT;
                 cell.PaddingRight = 2f;
                 cell.PaddingBottom = 4f;
