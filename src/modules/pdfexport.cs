@@ -207,9 +207,8 @@ namespace folgekostenrechner.modules
             double nb = met.ToDouble(this.inputdata.nettobauland) * 10000;
             // Share of net building land in gross building land, used to convert gross areas into
             // their net building land part. Example: 25000 m² gross and 18000 m² net give 0.72. If
-            // Bruttobauland is zero this division yields NaN or Infinity, which then flows into
-            // every derived value of the land transaction tables.
-            double strequote = nb / bb;
+            // Bruttobauland is zero the quota and the shares below are taken as 0.
+            double strequote = bb != 0 ? nb / bb : 0;
 
             double dzugef = met.ToDouble(this.inputdata.groessedurchumlegungzugefallenerflaechen);
             double kgsb = met.ToDouble(this.inputdata.groessekommunalerflaechenbeiprojektbeginn);
@@ -234,16 +233,16 @@ namespace folgekostenrechner.modules
             double gwGg = kgsb * qmek;
             // Municipal share of gross building land before project start, in percent, e.g. 3000 /
             // 25000 * 100 = 12.
-            double prozkA = (kgsb / bb) * 100;
+            double prozkA = bb != 0 ? (kgsb / bb) * 100 : 0;
             // Municipal share of gross building land after reallocation, in percent, e.g. 4200 /
             // 25000 * 100 = 16.8.
-            double prozkB = (kgsnu / bb) * 100;
+            double prozkB = bb != 0 ? (kgsnu / bb) * 100 : 0;
             // A negative purchase value is shown as 0; this clamp only affects the printed total,
             // not the area values.
             if (qmze <= 0) { qmze = 0; }
             // Municipal share of gross building land after reallocation and purchase, in percent,
             // e.g. (4200 + 5000) / 25000 * 100 = 36.8.
-            double prozkD = ((kgsnu + gze) / bb) * 100;
+            double prozkD = bb != 0 ? ((kgsnu + gze) / bb) * 100 : 0;
             // Net building land owned by the municipality: reallocated land, which is already
             // entered as net land, plus the net shares of the land brought in and the land
             // acquired, e.g. 1200 + 2160 + 3600 = 6960 m².
