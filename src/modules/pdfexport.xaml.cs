@@ -358,7 +358,7 @@ namespace folgekostenrechner.modules
             control_loadinganimation.Visibility = System.Windows.Visibility.Collapsed;
 
             // The window is closed before the file is opened or deleted. A failure in either step
-            // is caught and ignored, so the user sees nothing after the window disappears.
+            // is caught and reported in a message box.
             Close();
             try
             {
@@ -366,9 +366,10 @@ namespace folgekostenrechner.modules
                 {
                     Process.Start(filepath);
                 }
-                // continueprocess is false when mandatory inputs are missing or the calculation
-                // failed. In both cases the stream that pdfexport_send opened is still held, so it
-                // has to be closed before File.Delete can remove the empty or partial file.
+                // continueprocess is false when mandatory inputs are missing, the calculation
+                // failed or the PDF creation failed. In each case the stream that pdfexport_send
+                // opened may still be held, so it has to be closed before File.Delete can remove
+                // the empty or partial file.
                 if (continueprocess == false)
                 {
                     if (filestream != null)
@@ -380,14 +381,14 @@ namespace folgekostenrechner.modules
             }
             catch
             {
-
+                MessageBox.Show("Die PDF-Datei konnte nicht geöffnet oder gelöscht werden.", "Fehler", MessageBoxButton.OK);
             }
         }
         private void pdfexport_execute(string filepath)
         {
             // This flag is set before anything else so that worker_RunWorkerCompleted can tell a
             // finished document from an aborted one. Every early exit below sets it to false
-            // first, except the PDF-creation catch.
+            // first.
             continueprocess = true;
             try
             {
@@ -544,6 +545,7 @@ namespace folgekostenrechner.modules
                 }
                 catch
                 {
+                    continueprocess = false;
                     MessageBoxResult result2 = MessageBox.Show("Fehler bei der Erstellung der PDF-Datei.", "Fehler", MessageBoxButton.OK);
                     if (result2 == MessageBoxResult.OK)
                     {
