@@ -69,14 +69,14 @@ namespace folgekostenrechner.modules
                 // first row
                 PdfPCell cell_ht = new PdfPCell(image_ht);
                 cell_ht.HorizontalAlignment = Element.ALIGN_LEFT;
-                cell_ht.VerticalAlignment = Element.ALIGN_CENTER;
+                cell_ht.VerticalAlignment = Element.ALIGN_MIDDLE;
                 cell_ht.BorderWidth = 0;
                 // The right border on the left column draws a divider between the overall and
                 // municipality halves in both rows.
                 cell_ht.BorderWidthRight = 1.0f;
                 PdfPCell cell_ht_kommune = new PdfPCell(image_ht_kommune);
                 cell_ht_kommune.HorizontalAlignment = Element.ALIGN_RIGHT;
-                cell_ht_kommune.VerticalAlignment = Element.ALIGN_CENTER;
+                cell_ht_kommune.VerticalAlignment = Element.ALIGN_MIDDLE;
                 cell_ht_kommune.BorderWidth = 0;
 
 
@@ -730,7 +730,7 @@ namespace folgekostenrechner.modules
             iTextSharp.text.Font metalabel_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 1);
             PdfPCell metalabel_cell = new PdfPCell(new Phrase(content, metalabel_font));
             metalabel_cell.HorizontalAlignment = Element.ALIGN_CENTER;
-            metalabel_cell.VerticalAlignment = Element.ALIGN_CENTER;
+            metalabel_cell.VerticalAlignment = Element.ALIGN_MIDDLE;
             metalabel_cell.PaddingLeft = 6;
             metalabel_cell.BorderWidth = 0;
             metalabel_cell.BorderWidthTop = 1.0f;
@@ -791,7 +791,7 @@ namespace folgekostenrechner.modules
         {
             iTextSharp.text.Font header_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 1);
             PdfPCell cell_header = new PdfPCell(new Phrase(content, header_font));
-            cell_header.VerticalAlignment = Element.ALIGN_CENTER;
+            cell_header.VerticalAlignment = Element.ALIGN_MIDDLE;
             cell_header.HorizontalAlignment = Element.ALIGN_RIGHT;
             cell_header.BorderWidth = 0;
             cell_header.PaddingRight = 2;
@@ -818,7 +818,7 @@ namespace folgekostenrechner.modules
 
             PdfPCell cell_rowname = new PdfPCell(new Phrase(content, rowname_font));
             cell_rowname.HorizontalAlignment = rownamealign;
-            cell_rowname.VerticalAlignment = Element.ALIGN_CENTER;
+            cell_rowname.VerticalAlignment = Element.ALIGN_MIDDLE;
             cell_rowname.PaddingRight = 4;
             cell_rowname.PaddingBottom = 4;
             cell_rowname.BorderWidthLeft = 0;
