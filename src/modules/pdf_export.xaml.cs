@@ -117,7 +117,7 @@ namespace folgekostenrechner.modules
             hinweiscell.Colspan = 3;
             hinweiscell.BackgroundColor = new BaseColor(250, 250, 250);
             hinweiscell.HorizontalAlignment = Element.ALIGN_RIGHT;
-            hinweiscell.VerticalAlignment = Element.ALIGN_CENTER;
+            hinweiscell.VerticalAlignment = Element.ALIGN_MIDDLE;
             hinweiscell.PaddingBottom = 3f;
             hinweiscell.PaddingRight = 6f;
             hinweiscell.BorderWidthLeft = 0;
@@ -264,7 +264,7 @@ namespace folgekostenrechner.modules
             hinweiscell2.Colspan = 3;
             hinweiscell2.BackgroundColor = new BaseColor(250, 250, 250);
             hinweiscell2.HorizontalAlignment = Element.ALIGN_RIGHT;
-            hinweiscell2.VerticalAlignment = Element.ALIGN_CENTER;
+            hinweiscell2.VerticalAlignment = Element.ALIGN_MIDDLE;
             hinweiscell2.PaddingBottom = 3f;
             hinweiscell2.PaddingRight = 6f;
             hinweiscell2.BorderWidthLeft = 0;
@@ -405,7 +405,7 @@ namespace folgekostenrechner.modules
             Font fonti = new Font(Font.HELVETICA, 12, Font.BOLD, new BaseColor(80, 80, 80));
 
             PdfPCell cell_header = new PdfPCell(new Phrase(content, fonti));
-            cell_header.VerticalAlignment = Element.ALIGN_CENTER;
+            cell_header.VerticalAlignment = Element.ALIGN_MIDDLE;
             cell_header.HorizontalAlignment = Element.ALIGN_CENTER;
             cell_header.PaddingBottom = 6;
             cell_header.BackgroundColor = new BaseColor(230, 230, 230);
@@ -456,7 +456,7 @@ namespace folgekostenrechner.modules
 
             PdfPCell cell = new PdfPCell(new Phrase(content, fonti));
 
-            cell.VerticalAlignment = Element.ALIGN_CENTER;
+            cell.VerticalAlignment = Element.ALIGN_MIDDLE;
             cell.HorizontalAlignment = Element.ALIGN_CENTER;
             cell.PaddingTop = 6;
             cell.PaddingBottom = 6;
@@ -503,7 +503,7 @@ namespace folgekostenrechner.modules
 
             PdfPCell cell = new PdfPCell(new Phrase(content, fonti));
 
-            cell.VerticalAlignment = Element.ALIGN_CENTER;
+            cell.VerticalAlignment = Element.ALIGN_MIDDLE;
             cell.HorizontalAlignment = Element.ALIGN_CENTER;
             cell.PaddingTop = 6;
             cell.PaddingBottom = 6;
@@ -667,7 +667,7 @@ namespace folgekostenrechner.modules
             cell_hinweise = new PdfPCell(parahinweise);
             cell_hinweise.BackgroundColor = hintergrundfarbe;
             cell_hinweise.HorizontalAlignment = Element.ALIGN_CENTER;
-            cell_hinweise.VerticalAlignment = Element.ALIGN_CENTER;
+            cell_hinweise.VerticalAlignment = Element.ALIGN_MIDDLE;
             cell_hinweise.PaddingTop = 6;
             cell_hinweise.PaddingBottom = 6;
             cell_hinweise.BorderWidthRight = 1;

@@ -186,7 +186,7 @@ namespace folgekostenrechner.modules
 
                 PdfPCell cell_topimg1 = new PdfPCell(bildimage);
                 cell_topimg1.HorizontalAlignment = 1;
-                cell_topimg1.VerticalAlignment = 1;
+                cell_topimg1.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
                 // A 6-point black border frames the photo.
                 cell_topimg1.BorderWidth = 6;
                 cell_topimg1.BorderColor = new iTextSharp.text.BaseColor(0,0,0);

@@ -450,7 +450,7 @@ namespace folgekostenrechner.modules
 				table.AddCell(cell1[ix]);
 				string sd = l_column_category[ix] + " (" + l_column_percent[ix].ToString() + " %)";
 				cell2[ix] = new PdfPCell(new Phrase(sd, font));
-				cell2[ix].VerticalAlignment = PdfPCell.ALIGN_CENTER;
+				cell2[ix].VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
 				cell2[ix].PaddingLeft = 4;
 				cell2[ix].BorderWidth = 0;
 				// Each category fills a full two-column row, then the two 3-point spacer cells

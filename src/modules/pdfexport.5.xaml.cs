@@ -181,7 +181,7 @@ namespace folgekostenrechner.modules
             // Each scenario header spans three columns, so with the two blank cells in front the
             // header row adds up to 2 + 3 + 3 + 3 = 11.
             cellA.Colspan = 3;
-            cellA.VerticalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+            cellA.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
             cellA.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
             cellA.PaddingBottom = 2f;
             cellA.BorderWidthLeft = 0;
@@ -193,7 +193,7 @@ namespace folgekostenrechner.modules
             cellA.BackgroundColor = bgcolor;
             iTextSharp.text.pdf.PdfPCell cellB = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Szenario B", headerFont));
             cellB.Colspan = 3;
-            cellB.VerticalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+            cellB.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
             cellB.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
             cellB.PaddingBottom = 2f;
             cellB.BorderWidthLeft = 0;
@@ -203,7 +203,7 @@ namespace folgekostenrechner.modules
             cellB.BackgroundColor = bgcolor;
             iTextSharp.text.pdf.PdfPCell cellC = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Szenario C", headerFont));
             cellC.Colspan = 3;
-            cellC.VerticalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+            cellC.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
             cellC.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
             cellC.PaddingBottom = 2f;
             cellC.BorderWidthLeft = 0;
@@ -224,7 +224,7 @@ namespace folgekostenrechner.modules
             // dataFont is created but never used for a cell in this method.
             iTextSharp.text.Font dataFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.BOLD);
             iTextSharp.text.pdf.PdfPCell cellJahr = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Jahr", headerFont));
-            cellJahr.VerticalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+            cellJahr.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
             cellJahr.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
             cellJahr.BorderWidth = 0;
             cellJahr.BorderWidthBottom = 1f;
@@ -234,13 +234,13 @@ namespace folgekostenrechner.modules
             cellBorderBottom.BorderWidthBottom = 1f;
             table.AddCell(cellBorderBottom);
             iTextSharp.text.pdf.PdfPCell cellAuf = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Aufsiedlung", headerFont));
-            cellAuf.VerticalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+            cellAuf.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
             cellAuf.HorizontalAlignment = iTextSharp.text.Element.ALIGN_RIGHT;
             cellAuf.BorderWidth = 0;
             cellAuf.BorderWidthBottom = 1f;
             table.AddCell(cellAuf);
             iTextSharp.text.pdf.PdfPCell cellEig = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Kommun. Anteil", headerFont));
-            cellEig.VerticalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+            cellEig.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
             cellEig.HorizontalAlignment = iTextSharp.text.Element.ALIGN_RIGHT;
             cellEig.BorderWidth = 0;
             cellEig.BorderWidthBottom = 1f;
