@@ -906,7 +906,7 @@ namespace folgekostenrechner.modules
                 }
                 else if (aufsiedlungsverlauf == "logarithmisch")
                 {
-                    zee[t] = Math.Round(Math.Log(t + 1) / Math.Log(M + 1) * auslastung * kapazitaet);
+                    zee[t] = Math.Round(Math.Log(t - E + 1) / Math.Log(M + 1) * auslastung * kapazitaet);
                 }
                 else if (aufsiedlungsverlauf == "logistisch")
                 {
