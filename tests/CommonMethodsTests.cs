@@ -48,6 +48,7 @@ namespace folgekostenrechner.Tests
         [InlineData(0, "0,000")]
         [InlineData(12.5, "12,500")]
         [InlineData(-0.5, "- 0,500")]
+        [InlineData(0.9996, "1,000")]
         public void fixed_decimals_always_show_three_places(double value, string expected)
         {
             Assert.Equal(expected, met.datenaufbereitung_double_permanentenachkommastellen(value));

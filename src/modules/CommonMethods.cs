@@ -156,7 +156,7 @@ namespace folgekostenrechner.modules
                 else
                 {
                     string ergaenzewert = "";
-                    if (In > -1 && In < 1)
+                    if (In > -1 && In < 1 && !Math.Abs(In).ToString("#.000").StartsWith("1"))
                     {
                         ergaenzewert = "0";
                     }

@@ -194,7 +194,7 @@ namespace folgekostenrechner.modules
                 else if(koeffizient != 1) //wenn Zahl geteilt werden muss, um keine Exponenten zu berechnen
                 {
                     String zuvor = "";
-                    if(In > -1 && In < 1)
+                    if(In > -1 && In < 1 && Math.Abs(In).ToString("#,#.##") != "1")
                     {
                         // The "#" patterns print nothing for the integer zero, so 0.5 would come
                         // out as ",5". The leading "0" is added by hand.
@@ -242,7 +242,7 @@ namespace folgekostenrechner.modules
                 else
                 {
                     String zuvor = "";
-                    if(In > -1 && In < 1)
+                    if(In > -1 && In < 1 && !Math.Abs(In).ToString("#.000").StartsWith("1"))
                     {
                         zuvor = "0";
                     }

@@ -194,7 +194,7 @@ namespace folgekostenrechner.modules
                 else
                 {
                     string prefix = "";
-                    if (In > -1 && In < 1) prefix = "0";
+                    if (In > -1 && In < 1 && !Math.Abs(In).ToString("#.00").StartsWith("1")) prefix = "0";
                     if (In < 0)
                     {
                         In = In * -1;

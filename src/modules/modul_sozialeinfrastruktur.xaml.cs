@@ -129,7 +129,7 @@ namespace folgekostenrechner.modules
                     // "#,#.##" drops the leading zero for values below 1 (0.5 comes out as ",5" or
                     // ".5"), so a "0" is put back in front. The check runs before the sign is
                     // flipped, so -0.5 becomes "- 0,5" under a German culture.
-                    if (In > -1 && In < 1)
+                    if (In > -1 && In < 1 && Math.Abs(In).ToString("#,#.##") != "1")
                     {
                         vornull = "0";
                     }

@@ -191,7 +191,7 @@ namespace folgekostenrechner.modules
 
                     // The pattern "#,#.##" prints no leading zero, so "0" is prefixed for values
                     // between −1 and 1. Example: 0.5 shows as "0" + ",5" in the current culture.
-                    if ((In > -1) && (In < 1))
+                    if ((In > -1) && (In < 1) && (Math.Abs(In).ToString("#,#.##") != "1"))
                     {
                         rettung = "0";
                     }
