@@ -87,8 +87,8 @@ namespace folgekostenrechner
 
         /// <summary>
         /// Returns the text before the first space, which drops a trailing unit such as " €". A "-
-        /// 15" negative would come back as "-" alone. Null input makes Split throw, and the catch
-        /// returns null.
+        /// 15" negative comes back as "-15". Null input makes Split throw, and the catch returns
+        /// null.
         /// </summary>
         private static string loseunit(string In)
         {
@@ -96,7 +96,7 @@ namespace folgekostenrechner
             try
             {
                 char[] chars = { ' ' };
-                string[] arr = In.Split(chars);
+                string[] arr = In.Replace("- ", "-").Split(chars);
                 ergebnis = arr[0];
             }
             catch

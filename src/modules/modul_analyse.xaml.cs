@@ -145,7 +145,7 @@ namespace folgekostenrechner.modules
             try
             {
                 // Only the text before the first space is kept, so "12 m²" becomes "12".
-                string[] Out = In.Split(' ');
+                string[] Out = In.Replace("- ", "-").Split(' ');
                 return Out[0];
             }
             catch

@@ -146,7 +146,7 @@ namespace folgekostenrechner.modules
         {
             try
             {
-                return In.Split(' ')[0];
+                return In.Replace("- ", "-").Split(' ')[0];
             }
             catch
             {

@@ -113,7 +113,7 @@ namespace folgekostenrechner.modules
             {
                 // Only the part before the first space is kept; a string with no space comes back
                 // whole.
-                string[] split = In.Split(' ');
+                string[] split = In.Replace("- ", "-").Split(' ');
                 string Out = split[0];
                 
                 return Out;
