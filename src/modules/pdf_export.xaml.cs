@@ -165,17 +165,14 @@ namespace folgekostenrechner.modules
             string bk_verlust_gewinn = analysedata.data_uebersicht_szenario_a[4].Fields[1].StrValue;
             // The general overview list is separate from the scenario lists, and its field 6, the
             // year settlement begins, feeds the first of the two "Altersdurchschn. EW" labels.
-            string altersdurchschnitt = analysedata.data_uebersicht_allgemein[0].Fields[6].StrValue;
-            // Reads the same cell as jahr_ende, data_jahre row 0 at column
-            // betrachtungszeitraum_gesamt, so the same column-count rule applies.
-            string altersdurchschnitt_ende = analysedata.data_jahre.Rows[0].ItemArray[betrachtungszeitraum_gesamt].ToString();
+            string jahr_aufsiedlungsbeginn = analysedata.data_uebersicht_allgemein[0].Fields[6].StrValue;
 
-            string grundstuecke_a = analysedata.data_uebersicht_szenario_a[5].Fields[0].StrValue;
-            string grundstuecke_b = analysedata.data_uebersicht_szenario_b[5].Fields[0].StrValue;
-            string grundstuecke_c = analysedata.data_uebersicht_szenario_c[5].Fields[0].StrValue;
-            string bruttobauland_a = analysedata.data_uebersicht_szenario_a[5].Fields[1].StrValue;
-            string bruttobauland_b = analysedata.data_uebersicht_szenario_b[5].Fields[1].StrValue;
-            string bruttobauland_c = analysedata.data_uebersicht_szenario_c[5].Fields[1].StrValue;
+            string altersdurchschnitt_beginn_a = analysedata.data_uebersicht_szenario_a[5].Fields[0].StrValue;
+            string altersdurchschnitt_beginn_b = analysedata.data_uebersicht_szenario_b[5].Fields[0].StrValue;
+            string altersdurchschnitt_beginn_c = analysedata.data_uebersicht_szenario_c[5].Fields[0].StrValue;
+            string altersdurchschnitt_ende_a = analysedata.data_uebersicht_szenario_a[5].Fields[1].StrValue;
+            string altersdurchschnitt_ende_b = analysedata.data_uebersicht_szenario_b[5].Fields[1].StrValue;
+            string altersdurchschnitt_ende_c = analysedata.data_uebersicht_szenario_c[5].Fields[1].StrValue;
 
             table2.AddCell(create_cell_uebersicht_header("Szenarien"));
             table2.AddCell(create_cell_uebersicht_header("A"));
@@ -243,15 +240,15 @@ namespace folgekostenrechner.modules
             celluebersicht.Colspan = 3;
             table2.AddCell(celluebersicht);
 
-            table2.AddCell(create_cell_uebersicht("Altersdurchschn. EW " + altersdurchschnitt, true, false, false));
-            table2.AddCell(create_cell_uebersicht(grundstuecke_a, false, false, false));
-            table2.AddCell(create_cell_uebersicht(grundstuecke_b, false, false, false));
-            table2.AddCell(create_cell_uebersicht(grundstuecke_c, false, false, false));
+            table2.AddCell(create_cell_uebersicht("Altersdurchschn. EW " + jahr_aufsiedlungsbeginn, true, false, false));
+            table2.AddCell(create_cell_uebersicht(altersdurchschnitt_beginn_a, false, false, false));
+            table2.AddCell(create_cell_uebersicht(altersdurchschnitt_beginn_b, false, false, false));
+            table2.AddCell(create_cell_uebersicht(altersdurchschnitt_beginn_c, false, false, false));
 
-            table2.AddCell(create_cell_uebersicht("Altersdurchschn. EW " + altersdurchschnitt_ende, true, true, false));
-            table2.AddCell(create_cell_uebersicht(bruttobauland_a, false, true, false));
-            table2.AddCell(create_cell_uebersicht(bruttobauland_b, false, true, false));
-            table2.AddCell(create_cell_uebersicht(bruttobauland_c, false, true, false));
+            table2.AddCell(create_cell_uebersicht("Altersdurchschn. EW " + jahr_ende, true, true, false));
+            table2.AddCell(create_cell_uebersicht(altersdurchschnitt_ende_a, false, true, false));
+            table2.AddCell(create_cell_uebersicht(altersdurchschnitt_ende_b, false, true, false));
+            table2.AddCell(create_cell_uebersicht(altersdurchschnitt_ende_c, false, true, false));
 
             // Same 1 + 3 cell filler row as under table1. It closes table2 with the abbreviation
             // note.
@@ -345,23 +342,21 @@ namespace folgekostenrechner.modules
             Legend legend_c = create_legend("Bevölkerungsverteilung", chartfont);
 
             // These are passed to chart_toimage for every chart, so all three charts are rendered
-            // with the same density and quality.
-            double densities = 2;
-            float quality = 24;
+            // with the same aspect and scalepercent.
+            double aspect = 2;
+            float scalepercent = 24;
 
-            Image chart_1 = chart_toimage(create_chart("a", "Bevölkerungsverteilung", chartarea_a, legend_a), densities, quality, 0, 0);
-            Image chart_2 = chart_toimage(create_chart("b", "Bevölkerungsverteilung", chartarea_b, legend_b), densities, quality, 0, 0);
-            Image chart_3 = chart_toimage(create_chart("c", "Bevölkerungsverteilung", chartarea_c, legend_c), densities, quality, 0, 0);
+            Image chart_1 = chart_toimage(create_chart("a", "Bevölkerungsverteilung", chartarea_a, legend_a), aspect, scalepercent, 0, 0);
+            Image chart_2 = chart_toimage(create_chart("b", "Bevölkerungsverteilung", chartarea_b, legend_b), aspect, scalepercent, 0, 0);
+            Image chart_3 = chart_toimage(create_chart("c", "Bevölkerungsverteilung", chartarea_c, legend_c), aspect, scalepercent, 0, 0);
 
             chartstable.AddCell(create_cell_uebersicht_szenariolabel("A", true, false));
             PdfPCell chart1 = new PdfPCell(chart_1);
             chart1.BorderWidth = 0;
             chart1.BorderWidthTop = 1;
             chart1.BorderWidthRight = 1;
-            // The value 1 is the iTextSharp horizontal center alignment. Vertically the contents
-            // are centered with ALIGN_MIDDLE.
             chart1.VerticalAlignment = Element.ALIGN_MIDDLE;
-            chart1.HorizontalAlignment = 1;
+            chart1.HorizontalAlignment = Element.ALIGN_CENTER;
             chart1.PaddingTop = 10;
             chart1.PaddingBottom = 10;
             chartstable.AddCell(chart1);
@@ -372,7 +367,7 @@ namespace folgekostenrechner.modules
             chart2.BorderWidthTop = 1;
             chart2.BorderWidthRight = 1;
             chart2.VerticalAlignment = Element.ALIGN_MIDDLE;
-            chart2.HorizontalAlignment = 1;
+            chart2.HorizontalAlignment = Element.ALIGN_CENTER;
             chart2.PaddingTop = 10;
             chart2.PaddingBottom = 10;
             chartstable.AddCell(chart2);
@@ -386,7 +381,7 @@ namespace folgekostenrechner.modules
             // on the C label.
             chart3.BorderWidthBottom = 1;
             chart3.VerticalAlignment = Element.ALIGN_MIDDLE;
-            chart3.HorizontalAlignment = 1;
+            chart3.HorizontalAlignment = Element.ALIGN_CENTER;
             chart3.PaddingTop = 10;
             chart3.PaddingBottom = 10;
             chartstable.AddCell(chart3);
@@ -559,23 +554,23 @@ namespace folgekostenrechner.modules
             {
                 // für Hinweis-Text benötigt
                 double kapitalwert = 0;
-                double amortisation = 0;
+                double gewinn = 0;
                 // szenario must be lower-case "a", "b" or "c". Any other value leaves both figures
                 // at 0.
                 if (szenario == "a")
                 {
                     kapitalwert = analyse.ToDouble(analysedata.data_uebersicht_szenario_a[1].Fields[0].StrValue);
-                    amortisation = analyse.ToDouble(analysedata.data_uebersicht_szenario_a[2].Fields[0].StrValue);
+                    gewinn = analyse.ToDouble(analysedata.data_uebersicht_szenario_a[2].Fields[0].StrValue);
                 }
                 if (szenario == "b")
                 {
                     kapitalwert = analyse.ToDouble(analysedata.data_uebersicht_szenario_b[1].Fields[0].StrValue);
-                    amortisation = analyse.ToDouble(analysedata.data_uebersicht_szenario_b[2].Fields[0].StrValue);
+                    gewinn = analyse.ToDouble(analysedata.data_uebersicht_szenario_b[2].Fields[0].StrValue);
                 }
                 if (szenario == "c")
                 {
                     kapitalwert = analyse.ToDouble(analysedata.data_uebersicht_szenario_c[1].Fields[0].StrValue);
-                    amortisation = analyse.ToDouble(analysedata.data_uebersicht_szenario_c[2].Fields[0].StrValue);
+                    gewinn = analyse.ToDouble(analysedata.data_uebersicht_szenario_c[2].Fields[0].StrValue);
                 }
 
                 // Interpretation aus Kapitalwert
@@ -596,30 +591,30 @@ namespace folgekostenrechner.modules
                     analyse.datenaufbereitung_double(kapitalwert, true) +
                     " € " + sign_kap + ". ";
 
-                string sign_amortisation = "";
-                if (amortisation < 0)
+                string sign_gewinn = "";
+                if (gewinn < 0)
                 {
-                    sign_amortisation = "Verlust";
+                    sign_gewinn = "Verlust";
                 }
-                if (amortisation >= 0)
+                if (gewinn >= 0)
                 {
-                    sign_amortisation = "Gewinn";
+                    sign_gewinn = "Gewinn";
                 }
                 text2 = "Über den Betrachtungszeitraum hinweg ergibt sich ein " +
-                    sign_amortisation + " von " +
-                    analyse.datenaufbereitung_double(amortisation, true) +
+                    sign_gewinn + " von " +
+                    analyse.datenaufbereitung_double(gewinn, true) +
                     " €.";
 
-                // interpretation aus Amortisation
-                if (Math.Sign(kapitalwert) == Math.Sign(amortisation))
+                // interpretation aus Gewinn/Verlust
+                if (Math.Sign(kapitalwert) == Math.Sign(gewinn))
                 {
                     // Inside the equal-sign branch both values are either <= 0 or > 0, so exactly
                     // one of these two tests sets text3.
-                    if (kapitalwert <= 0 && amortisation <= 0)
+                    if (kapitalwert <= 0 && gewinn <= 0)
                     {
                         text3 = "\n Die Entwicklungsmaßnahme ist daher als unrentabel zu beurteilen.";
                     }
-                    if (kapitalwert > 0 && amortisation > 0)
+                    if (kapitalwert > 0 && gewinn > 0)
                     {
                         text3 = "\n Die Entwicklungsmaßnahme kann daher positiv beurteilt werden.";
                     }
