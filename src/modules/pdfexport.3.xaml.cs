@@ -34,16 +34,16 @@ namespace folgekostenrechner.modules
             // rows, add the bottom row, and only then add the table to the document. iTextSharp
             // lays out a PdfPTable when doc.Add is called, so rows appended after that call would
             // not show up in the PDF.
-            PdfPTable per_parameter = create_table_eingabegruppe("Szenario A Parameter");
-            eingabegruppe_addtop(per_parameter);
-            create_eingaberow(per_parameter, "Binnenzuzugsquote", inputdata.a_binnenzuzugsquote, "%", false, false, true, "none", 1);
-            create_eingaberow(per_parameter, "Auslastungsgrad zum Ende des Betrachtungszeitraums", inputdata.a_auslastungsgradzumende, "%", true, false, true, "none", 1);
-            create_eingaberow(per_parameter, "Nach wieviel Jahren ist die Auslastung maximal?", inputdata.a_aufsiedlungmaximal, "Jahre", false, true, true, "none", 1);
+            PdfPTable tca_parameter = create_table_eingabegruppe("Szenario A Parameter");
+            eingabegruppe_addtop(tca_parameter);
+            create_eingaberow(tca_parameter, "Binnenzuzugsquote", inputdata.a_binnenzuzugsquote, "%", false, false, true, "none", 1);
+            create_eingaberow(tca_parameter, "Auslastungsgrad zum Ende des Betrachtungszeitraums", inputdata.a_auslastungsgradzumende, "%", true, false, true, "none", 1);
+            create_eingaberow(tca_parameter, "Nach wieviel Jahren ist die Auslastung maximal?", inputdata.a_aufsiedlungmaximal, "Jahre", false, true, true, "none", 1);
             // The stored choice is printed against opts_aufsiedlungsverlauf. That property has to
             // be set before the export runs.
-            create_eingaberow_multchoice(per_parameter, "Aufsiedlungsverlauf", inputdata.a_aufsiedlungsverlauf, opts_aufsiedlungsverlauf, true, true, false, "none");
-            eingabegruppe_addbottom(per_parameter);
-            doc.Add(per_parameter);
+            create_eingaberow_multchoice(tca_parameter, "Aufsiedlungsverlauf", inputdata.a_aufsiedlungsverlauf, opts_aufsiedlungsverlauf, true, true, false, "none");
+            eingabegruppe_addbottom(tca_parameter);
+            doc.Add(tca_parameter);
 
             //Auswirkungen Kinderkrippe
             PdfPTable tca_kinderkrippe = create_table_eingabegruppe("Auswirkungen Kinderkrippe");
@@ -66,8 +66,8 @@ namespace folgekostenrechner.modules
                 // The one-time subsidy field has no scenario prefix. Scenarios A, B and C all
                 // print the same subsidy amount, while the expansion cost is read per scenario.
                 create_eingaberow(tca_kinderkrippe, "Einmalige Förderungen", inputdata.kinderkrippe_einmaligefoerderungen, "€", true, false, false, "group_mid",1);
-                string saldo_aas_kinderkrippe = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kinderkrippe_einmaligefoerderungen) - analyse.ToDouble(inputdata.a_kinderkrippe_kostenansatzerweiterungsmassnahmen),true);
-                create_eingaberow(tca_kinderkrippe, "Saldo (kommunale Belastung)", saldo_aas_kinderkrippe, "€", true, false, false, "group_bottom",1);
+                string saldo_a_kinderkrippe = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kinderkrippe_einmaligefoerderungen) - analyse.ToDouble(inputdata.a_kinderkrippe_kostenansatzerweiterungsmassnahmen),true);
+                create_eingaberow(tca_kinderkrippe, "Saldo (kommunale Belastung)", saldo_a_kinderkrippe, "€", true, false, false, "group_bottom",1);
             }
             eingabegruppe_addbottom(tca_kinderkrippe);
             doc.Add(tca_kinderkrippe);
@@ -85,8 +85,8 @@ namespace folgekostenrechner.modules
                 create_eingaberow(tca_kiga, "Einmalige Förderungen", inputdata.kiga_einmaligefoerderungen, "€", true, false, false, "group_mid",1);
                 // Same balance rule as for nurseries: the shared kindergarten subsidy minus this
                 // scenario's kindergarten expansion cost.
-                string saldo_aas_kiga = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kiga_einmaligefoerderungen) - analyse.ToDouble(inputdata.a_kiga_kostenansatzerweiterungsmassnahmen),true);
-                create_eingaberow(tca_kiga, "Saldo (kommunale Belastung)", saldo_aas_kiga, "€", true, false, false, "group_bottom",1);
+                string saldo_a_kiga = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kiga_einmaligefoerderungen) - analyse.ToDouble(inputdata.a_kiga_kostenansatzerweiterungsmassnahmen),true);
+                create_eingaberow(tca_kiga, "Saldo (kommunale Belastung)", saldo_a_kiga, "€", true, false, false, "group_bottom",1);
             }
             eingabegruppe_addbottom(tca_kiga);
             doc.Add(tca_kiga);
@@ -106,8 +106,8 @@ namespace folgekostenrechner.modules
                 create_eingaberow(tca_gs, "Einmalige Förderungen", inputdata.grundschule_einmaligefoerderungen, "€", true, false, false, "group_mid",1);
                 // Primary school balance: the shared school subsidy minus scenario A's school
                 // expansion cost.
-                string saldo_aas_gs = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.grundschule_einmaligefoerderungen) - analyse.ToDouble(inputdata.a_grundschule_kostenansatzerweiterungsmassnahmen),true );
-                create_eingaberow(tca_gs, "Saldo (kommunale Belastung)", saldo_aas_gs, "€", true, false, false, "group_bottom",1);
+                string saldo_a_gs = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.grundschule_einmaligefoerderungen) - analyse.ToDouble(inputdata.a_grundschule_kostenansatzerweiterungsmassnahmen),true );
+                create_eingaberow(tca_gs, "Saldo (kommunale Belastung)", saldo_a_gs, "€", true, false, false, "group_bottom",1);
             }
             eingabegruppe_addbottom(tca_gs);
             doc.Add(tca_gs);
@@ -119,14 +119,14 @@ namespace folgekostenrechner.modules
             //Szenario B Parameter
             create_newpage(doc, "Eingaben zu Szenario B", "");
             create_title(doc, "Eingaben zu Szenario B", false, false);
-            PdfPTable pes_parameter = create_table_eingabegruppe("Szenario B Parameter");
-            eingabegruppe_addtop(pes_parameter);
-            create_eingaberow(pes_parameter, "Binnenzuzugsquote", inputdata.b_binnenzuzugsquote, "%", false, false, true, "none", 1);
-            create_eingaberow(pes_parameter, "Auslastungsgrad zum Ende des Betrachtungszeitraums", inputdata.b_auslastungsgradzumende, "%", true, false, true, "none", 1);
-            create_eingaberow(pes_parameter, "Nach wieviel Jahren ist die Auslastung maximal?", inputdata.b_aufsiedlungmaximal, "Jahre", false, true, true, "none", 1);
-            create_eingaberow_multchoice(pes_parameter, "Aufsiedlungsverlauf", inputdata.b_aufsiedlungsverlauf, opts_aufsiedlungsverlauf, true, true, false, "none");
-            eingabegruppe_addbottom(pes_parameter);
-            doc.Add(pes_parameter);
+            PdfPTable tcb_parameter = create_table_eingabegruppe("Szenario B Parameter");
+            eingabegruppe_addtop(tcb_parameter);
+            create_eingaberow(tcb_parameter, "Binnenzuzugsquote", inputdata.b_binnenzuzugsquote, "%", false, false, true, "none", 1);
+            create_eingaberow(tcb_parameter, "Auslastungsgrad zum Ende des Betrachtungszeitraums", inputdata.b_auslastungsgradzumende, "%", true, false, true, "none", 1);
+            create_eingaberow(tcb_parameter, "Nach wieviel Jahren ist die Auslastung maximal?", inputdata.b_aufsiedlungmaximal, "Jahre", false, true, true, "none", 1);
+            create_eingaberow_multchoice(tcb_parameter, "Aufsiedlungsverlauf", inputdata.b_aufsiedlungsverlauf, opts_aufsiedlungsverlauf, true, true, false, "none");
+            eingabegruppe_addbottom(tcb_parameter);
+            doc.Add(tcb_parameter);
 
             //Auswirkungen Kinderkrippe
             PdfPTable tcb_kinderkrippe = create_table_eingabegruppe("Auswirkungen Kinderkrippe");
@@ -142,8 +142,8 @@ namespace folgekostenrechner.modules
                 create_eingaberow(tcb_kinderkrippe, "Einmalige Förderungen", inputdata.kinderkrippe_einmaligefoerderungen, "€", true, false, false, "group_mid",1);
                 // Nursery balance for scenario B: the shared subsidy minus scenario B's expansion
                 // cost.
-                string saldo_bes_kinderkrippe = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kinderkrippe_einmaligefoerderungen) - analyse.ToDouble(inputdata.b_kinderkrippe_kostenansatzerweiterungsmassnahmen), true);
-                create_eingaberow(tcb_kinderkrippe, "Saldo (kommunale Belastung)", saldo_bes_kinderkrippe, "€", true, false, false, "group_bottom",1);
+                string saldo_b_kinderkrippe = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kinderkrippe_einmaligefoerderungen) - analyse.ToDouble(inputdata.b_kinderkrippe_kostenansatzerweiterungsmassnahmen), true);
+                create_eingaberow(tcb_kinderkrippe, "Saldo (kommunale Belastung)", saldo_b_kinderkrippe, "€", true, false, false, "group_bottom",1);
             }
             eingabegruppe_addbottom(tcb_kinderkrippe);
             doc.Add(tcb_kinderkrippe);
@@ -161,8 +161,8 @@ namespace folgekostenrechner.modules
                 create_eingaberow(tcb_kiga, "Einmalige Förderungen", inputdata.kiga_einmaligefoerderungen, "€", true, false, false, "group_mid",1);
                 // Kindergarten balance for scenario B: the shared subsidy minus scenario B's
                 // expansion cost.
-                string saldo_bes_kiga = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kiga_einmaligefoerderungen) - analyse.ToDouble(inputdata.b_kiga_kostenansatzerweiterungsmassnahmen), true);
-                create_eingaberow(tcb_kiga, "Saldo (kommunale Belastung)", saldo_bes_kiga, "€", true, false, false, "group_bottom",1);
+                string saldo_b_kiga = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kiga_einmaligefoerderungen) - analyse.ToDouble(inputdata.b_kiga_kostenansatzerweiterungsmassnahmen), true);
+                create_eingaberow(tcb_kiga, "Saldo (kommunale Belastung)", saldo_b_kiga, "€", true, false, false, "group_bottom",1);
             }
             eingabegruppe_addbottom(tcb_kiga);
             doc.Add(tcb_kiga);
@@ -179,8 +179,8 @@ namespace folgekostenrechner.modules
                 create_eingaberow(tcb_gs, "Einmalige Förderungen", inputdata.grundschule_einmaligefoerderungen, "€", true, false, false, "group_mid",1);
                 // Primary school balance for scenario B: the shared subsidy minus scenario B's
                 // expansion cost.
-                string saldo_bes_gs = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.grundschule_einmaligefoerderungen) - analyse.ToDouble(inputdata.b_grundschule_kostenansatzerweiterungsmassnahmen), true);
-                create_eingaberow(tcb_gs, "Saldo (kommunale Belastung)", saldo_bes_gs, "€", true, false, false, "group_bottom",1);
+                string saldo_b_gs = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.grundschule_einmaligefoerderungen) - analyse.ToDouble(inputdata.b_grundschule_kostenansatzerweiterungsmassnahmen), true);
+                create_eingaberow(tcb_gs, "Saldo (kommunale Belastung)", saldo_b_gs, "€", true, false, false, "group_bottom",1);
             }
             eingabegruppe_addbottom(tcb_gs);
             doc.Add(tcb_gs);
@@ -192,14 +192,14 @@ namespace folgekostenrechner.modules
             //Szenario C Parameter
             create_newpage(doc, "Eingaben zu Szenario C", "");
             create_title(doc, "Eingaben zu Szenario C", false, false);
-            PdfPTable pcs_parameter = create_table_eingabegruppe("Szenario C Parameter");
-            eingabegruppe_addtop(pcs_parameter);
-            create_eingaberow(pcs_parameter, "Binnenzuzugsquote", inputdata.c_binnenzuzugsquote, "%", false, false, true, "none",1);
-            create_eingaberow(pcs_parameter, "Auslastungsgrad zum Ende des Betrachtungszeitraums", inputdata.c_auslastungsgradzumende, "%", true, false, true, "none",1);
-            create_eingaberow(pcs_parameter, "Nach wieviel Jahren ist die Auslastung maximal?", inputdata.c_aufsiedlungmaximal, "Jahre", false, true, true, "none",1);
-            create_eingaberow_multchoice(pcs_parameter, "Aufsiedlungsverlauf", inputdata.c_aufsiedlungsverlauf, opts_aufsiedlungsverlauf, true, true, false, "none");
-            eingabegruppe_addbottom(pcs_parameter);
-            doc.Add(pcs_parameter);
+            PdfPTable tcc_parameter = create_table_eingabegruppe("Szenario C Parameter");
+            eingabegruppe_addtop(tcc_parameter);
+            create_eingaberow(tcc_parameter, "Binnenzuzugsquote", inputdata.c_binnenzuzugsquote, "%", false, false, true, "none",1);
+            create_eingaberow(tcc_parameter, "Auslastungsgrad zum Ende des Betrachtungszeitraums", inputdata.c_auslastungsgradzumende, "%", true, false, true, "none",1);
+            create_eingaberow(tcc_parameter, "Nach wieviel Jahren ist die Auslastung maximal?", inputdata.c_aufsiedlungmaximal, "Jahre", false, true, true, "none",1);
+            create_eingaberow_multchoice(tcc_parameter, "Aufsiedlungsverlauf", inputdata.c_aufsiedlungsverlauf, opts_aufsiedlungsverlauf, true, true, false, "none");
+            eingabegruppe_addbottom(tcc_parameter);
+            doc.Add(tcc_parameter);
 
             //Auswirkungen Kinderkrippe
             PdfPTable tcc_kinderkrippe = create_table_eingabegruppe("Auswirkungen Kinderkrippe");
@@ -213,8 +213,8 @@ namespace folgekostenrechner.modules
                 create_eingaberow(tcc_kinderkrippe, "Einmalige Förderungen", inputdata.kinderkrippe_einmaligefoerderungen, "€", true, false, false, "group_mid",1);
                 // Nursery balance for scenario C: the shared subsidy minus scenario C's expansion
                 // cost.
-                string saldo_acs_kinderkrippe = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kinderkrippe_einmaligefoerderungen) - analyse.ToDouble(inputdata.c_kinderkrippe_kostenansatzerweiterungsmassnahmen), true);
-                create_eingaberow(tcc_kinderkrippe, "Saldo (kommunale Belastung)", saldo_acs_kinderkrippe, "€", true, false, false, "group_bottom",1);
+                string saldo_c_kinderkrippe = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kinderkrippe_einmaligefoerderungen) - analyse.ToDouble(inputdata.c_kinderkrippe_kostenansatzerweiterungsmassnahmen), true);
+                create_eingaberow(tcc_kinderkrippe, "Saldo (kommunale Belastung)", saldo_c_kinderkrippe, "€", true, false, false, "group_bottom",1);
             } 
             eingabegruppe_addbottom(tcc_kinderkrippe);
             doc.Add(tcc_kinderkrippe);
@@ -232,8 +232,8 @@ namespace folgekostenrechner.modules
                 create_eingaberow(tcc_kiga, "Einmalige Förderungen", inputdata.kiga_einmaligefoerderungen, "€", true, false, false, "group_mid",1);
                 // Kindergarten balance for scenario C: the shared subsidy minus scenario C's
                 // expansion cost.
-                string saldo_acs_kiga = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kiga_einmaligefoerderungen) - analyse.ToDouble(inputdata.c_kiga_kostenansatzerweiterungsmassnahmen), true);
-                create_eingaberow(tcc_kiga, "Saldo (kommunale Belastung)", saldo_acs_kiga, "€", true, false, false, "group_bottom",1);
+                string saldo_c_kiga = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.kiga_einmaligefoerderungen) - analyse.ToDouble(inputdata.c_kiga_kostenansatzerweiterungsmassnahmen), true);
+                create_eingaberow(tcc_kiga, "Saldo (kommunale Belastung)", saldo_c_kiga, "€", true, false, false, "group_bottom",1);
             }
             eingabegruppe_addbottom(tcc_kiga);
             doc.Add(tcc_kiga);
@@ -250,8 +250,8 @@ namespace folgekostenrechner.modules
                 create_eingaberow(tcc_gs, "Einmalige Förderungen", inputdata.grundschule_einmaligefoerderungen, "€", true, false, false, "group_mid",1);
                 // Primary school balance for scenario C: the shared subsidy minus scenario C's
                 // expansion cost.
-                string saldo_acs_gs = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.grundschule_einmaligefoerderungen) - analyse.ToDouble(inputdata.c_grundschule_kostenansatzerweiterungsmassnahmen), true);
-                create_eingaberow(tcc_gs, "Saldo (kommunale Belastung)", saldo_acs_gs, "€", true, false, false, "group_bottom",1);
+                string saldo_c_gs = analyse.datenaufbereitung_double(analyse.ToDouble(inputdata.grundschule_einmaligefoerderungen) - analyse.ToDouble(inputdata.c_grundschule_kostenansatzerweiterungsmassnahmen), true);
+                create_eingaberow(tcc_gs, "Saldo (kommunale Belastung)", saldo_c_gs, "€", true, false, false, "group_bottom",1);
             }
             eingabegruppe_addbottom(tcc_gs);
             doc.Add(tcc_gs);
