@@ -185,11 +185,11 @@ namespace folgekostenrechner.modules
                 cell_topimg0.BorderWidth = 0;
 
                 PdfPCell cell_topimg1 = new PdfPCell(bildimage);
-                cell_topimg1.HorizontalAlignment = 1;
+                cell_topimg1.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
                 cell_topimg1.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
                 // A 6-point black border frames the photo.
                 cell_topimg1.BorderWidth = 6;
-                cell_topimg1.BorderColor = new iTextSharp.text.BaseColor(0,0,0);
+                cell_topimg1.BorderColor = iTextSharp.text.BaseColor.Black;
 
 
                 // The same empty cell object is added twice, once on each side of the image, to

@@ -201,13 +201,13 @@ namespace folgekostenrechner.modules
 			for (int ix = 0; ix < options.Length; ix++)
 			{
 				string optionboximage = fkrpath + "/graphics/img_optionbox.png";
-				int optionboxselected = 0;
+				int optionfontstyle = Font.NORMAL;
 				// Selection is an exact, case-sensitive string match. If the value matches no
 				// option, no box is shown as selected, and if several match, all are.
 				if (options[ix] == value)
 				{
 					optionboximage = fkrpath + "/graphics/img_optionbox_selected.png";
-					optionboxselected = 1;
+					optionfontstyle = Font.BOLD;
 				}
 				Image optionboxicon = Image.GetInstance(optionboximage);
 				optionboxicon.ScalePercent(5f);
@@ -217,9 +217,8 @@ namespace folgekostenrechner.modules
 				cellimage.BorderWidth = 0;
 				cellimage.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
 				cellimage.PaddingTop = 2;
-				// The selected flag is passed as the font style. 1 is Font.BOLD, so the chosen
-				// option prints in bold.
-				Font fe5 = new Font(Font.COURIER, 9, optionboxselected);
+				// The chosen option prints in bold.
+				Font fe5 = new Font(Font.COURIER, 9, optionfontstyle);
 				PdfPCell cellcontent = new PdfPCell(new Phrase(options[ix], fe5));
 				cellcontent.BorderWidth = 0;
 				cellcontent.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
@@ -448,8 +447,8 @@ namespace folgekostenrechner.modules
 				cell1[ix].BackgroundColor = auxdata.colors_galbevik_pdf[ix];
 				cell1[ix].BorderWidth = 0;
 				table.AddCell(cell1[ix]);
-				string sd = l_column_category[ix] + " (" + l_column_percent[ix].ToString() + " %)";
-				cell2[ix] = new PdfPCell(new Phrase(sd, font));
+				string legendtext = l_column_category[ix] + " (" + l_column_percent[ix].ToString() + " %)";
+				cell2[ix] = new PdfPCell(new Phrase(legendtext, font));
 				cell2[ix].VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
 				cell2[ix].PaddingLeft = 4;
 				cell2[ix].BorderWidth = 0;

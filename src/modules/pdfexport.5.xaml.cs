@@ -102,8 +102,8 @@ namespace folgekostenrechner.modules
                 if (t != 0 && t % 2 != 0) { alt = true; }
                 // Only the first year row gets the flag set in the seventh argument, which sets it
                 // apart from the later years.
-                if (t == 0) {create_tablerow(table, yearrow[t], columncount, data[t], alt, false, true, false, 1); }
-                else { create_tablerow(table, yearrow[t], columncount, data[t], alt, false, false, false, 1); }
+                if (t == 0) {create_tablerow(table, yearrow[t], columncount, data[t], alt, false, true, false, iTextSharp.text.Element.ALIGN_CENTER); }
+                else { create_tablerow(table, yearrow[t], columncount, data[t], alt, false, false, false, iTextSharp.text.Element.ALIGN_CENTER); }
             }
 
             return table;
@@ -221,8 +221,6 @@ namespace folgekostenrechner.modules
             table.AddCell(cellA);
             table.AddCell(cellB);
             table.AddCell(cellC);
-            // dataFont is created but never used for a cell in this method.
-            iTextSharp.text.Font dataFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.BOLD);
             iTextSharp.text.pdf.PdfPCell cellJahr = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Jahr", headerFont));
             cellJahr.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
             cellJahr.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
@@ -261,35 +259,35 @@ namespace folgekostenrechner.modules
             int dl;
             // Only the settlement phase is listed, its last year included; for a total of 29 and a
             // development phase of 5, 25 rows are shown, source columns 5 to 29.
-            int vtblzraumzeitraum = betrachtungszeitraum_gesamt - betrachtungszeitraum_entwicklungsphase + 1;
-            string[][] rowldata = new string[vtblzraumzeitraum][];
-            for (dl = 0; dl < vtblzraumzeitraum; dl++)
+            int aufsiedlungszeitraum = betrachtungszeitraum_gesamt - betrachtungszeitraum_entwicklungsphase + 1;
+            string[][] rowdata = new string[aufsiedlungszeitraum][];
+            for (dl = 0; dl < aufsiedlungszeitraum; dl++)
             {
                 int x = dl + betrachtungszeitraum_entwicklungsphase;
-                rowldata[dl] = new string[9];
-                rowldata[dl][0] = "";
+                rowdata[dl] = new string[9];
+                rowdata[dl][0] = "";
                 // Rows 4 and 5 of table 10 hold the two values per scenario, matching the
                 // "Aufsiedlung" and "Kommun. Anteil" heads.
-                rowldata[dl][1] = analysedetailsbigdata_a[10].Rows[4].ItemArray[x].ToString();
-                rowldata[dl][2] = analysedetailsbigdata_a[10].Rows[5].ItemArray[x].ToString();
-                rowldata[dl][3] = "";
-                rowldata[dl][4] = analysedetailsbigdata_b[10].Rows[4].ItemArray[x].ToString();
-                rowldata[dl][5] = analysedetailsbigdata_b[10].Rows[5].ItemArray[x].ToString();
-                rowldata[dl][6] = "";
-                rowldata[dl][7] = analysedetailsbigdata_c[10].Rows[4].ItemArray[x].ToString();
-                rowldata[dl][8] = analysedetailsbigdata_c[10].Rows[5].ItemArray[x].ToString();
+                rowdata[dl][1] = analysedetailsbigdata_a[10].Rows[4].ItemArray[x].ToString();
+                rowdata[dl][2] = analysedetailsbigdata_a[10].Rows[5].ItemArray[x].ToString();
+                rowdata[dl][3] = "";
+                rowdata[dl][4] = analysedetailsbigdata_b[10].Rows[4].ItemArray[x].ToString();
+                rowdata[dl][5] = analysedetailsbigdata_b[10].Rows[5].ItemArray[x].ToString();
+                rowdata[dl][6] = "";
+                rowdata[dl][7] = analysedetailsbigdata_c[10].Rows[4].ItemArray[x].ToString();
+                rowdata[dl][8] = analysedetailsbigdata_c[10].Rows[5].ItemArray[x].ToString();
             }
             // The first year label is the year at the end of the development phase, so labels line
             // up with the source column x used above.
             double startyear_val = analyse.ToDouble(analysedata.data_jahre.Rows[0].ItemArray[betrachtungszeitraum_entwicklungsphase].ToString());
             bool alt = false;
-            string[] rowname = new string[vtblzraumzeitraum];
-            for (dl = 0; dl < vtblzraumzeitraum; dl++)
+            string[] rowname = new string[aufsiedlungszeitraum];
+            for (dl = 0; dl < aufsiedlungszeitraum; dl++)
             {
                 rowname[dl] = (startyear_val + dl).ToString();
                 alt = false;
                 if (dl != 0 && dl % 2 != 0) { alt = true; }
-                create_tablerow_baulandkalkulation_grundstuecke(table, rowname[dl], rowldata[dl], alt, 1);
+                create_tablerow_baulandkalkulation_grundstuecke(table, rowname[dl], rowdata[dl], alt, iTextSharp.text.Element.ALIGN_CENTER);
 
             }
 
@@ -300,7 +298,7 @@ namespace folgekostenrechner.modules
         /// Writes one year row of the plot sales table: the year cell, nine data cells and a
         /// closing empty cell, eleven cells in all to fill one row of the 11-column table.
         /// </summary>
-        private void create_tablerow_baulandkalkulation_grundstuecke(iTextSharp.text.pdf.PdfPTable table, string rowname, string[] rowdata, bool rowisgray, int rownamealign = 0)
+        private void create_tablerow_baulandkalkulation_grundstuecke(iTextSharp.text.pdf.PdfPTable table, string rowname, string[] rowdata, bool rowisgray, int rownamealign = iTextSharp.text.Element.ALIGN_LEFT)
         {
             table.AddCell(create_cell_rowname(rowname, false, false, false, rownamealign));
 
@@ -551,7 +549,7 @@ namespace folgekostenrechner.modules
 
                 // The white meta label with 2 rows leaves the sum rows without a visible label bar
                 // while the column layout stays the same.
-                create_metalabel_table(tbl[dl], "", 2, new iTextSharp.text.BaseColor(255,255,255));
+                create_metalabel_table(tbl[dl], "", 2, iTextSharp.text.BaseColor.White);
                 create_tablerow(tbl[dl], "Summe", dp, data67[dl], false, true, true, true, 0);
                 create_tablerow(tbl[dl], "Summe kumuliert", dp, data68[dl], false, true, false, true, 0);
             }
@@ -575,7 +573,7 @@ namespace folgekostenrechner.modules
                 "Soz. Infrastr. laufend", "Grunderwerb / Umlegung", "Umlagen", "Ausgaben",
                 "Saldo", "Abzinsungsfaktor", "Saldo diskontiert", "Saldo diskontiert (kumuliert)" };
             return tables_details(szenario, datatablenumber, rowname, new string[] { "EINNAHMEN", "AUSGABEN", "" }, new int[] { 5, 8, 4 },
-                new iTextSharp.text.BaseColor[] { auxdata.colors_galbevik_pdf[9], auxdata.colors_galbevik_pdf[11], new iTextSharp.text.BaseColor(255, 255, 255) },
+                new iTextSharp.text.BaseColor[] { auxdata.colors_galbevik_pdf[9], auxdata.colors_galbevik_pdf[11], iTextSharp.text.BaseColor.White },
                 new int[] { 4, 12, 13, 16 });
         }
 
@@ -593,7 +591,7 @@ namespace folgekostenrechner.modules
             string[] rowname = { "Einzahlungen", "Auszahlungen", "Cashflow operativ", "Einzahlungen", "Auszahlungen", "Cashflow investiv",
                 "Einzahlungen", "Auszahlungen", "Cashflow finanziell", "Cashflow", "Cashflow (kumuliert)" };
             return tables_details(szenario, datatablenumber, rowname, new string[] { "OPERATIV", "INVESTIV", "FINANZ.", "" }, new int[] { 3, 3, 3, 2 },
-                new iTextSharp.text.BaseColor[] { auxdata.colors_galbevik_pdf[9], auxdata.colors_galbevik_pdf[3], auxdata.colors_galbevik_pdf[11], new iTextSharp.text.BaseColor(255, 255, 255) },
+                new iTextSharp.text.BaseColor[] { auxdata.colors_galbevik_pdf[9], auxdata.colors_galbevik_pdf[3], auxdata.colors_galbevik_pdf[11], iTextSharp.text.BaseColor.White },
                 new int[] { 2, 5, 8, 9, 10 });
         }
 

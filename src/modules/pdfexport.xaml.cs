@@ -276,7 +276,7 @@ namespace folgekostenrechner.modules
         }
         private void pdfexport_send(object sender, MouseButtonEventArgs e)
         {
-            bool fileinusecatch = true;
+            bool fileopened = true;
 
             if (pdfexportdata.savepdf)
             {
@@ -300,14 +300,14 @@ namespace folgekostenrechner.modules
                         MessageBoxResult result2 = MessageBox.Show("Eine Datei mit dem angegebenen Dateinamen wird noch verwendet. Bitte schließen Sie zunächst alle Anwendungen, in denen diese Datei geöffnet ist oder speichern Sie die Datei unter einem anderen Namen.", "Datei wird noch verwendet", MessageBoxButton.OK);
                         if (result2 == MessageBoxResult.OK)
                         {
-                            fileinusecatch = false;
+                            fileopened = false;
                             return;
                         }
                     }
 
                     // This point is reached only when the stream opened, because the catch always
                     // returns. The overlay blocks input until the worker completes.
-                    if (fileinusecatch==true)
+                    if (fileopened==true)
                     {
                         brd_main_blende.Visibility = System.Windows.Visibility.Visible;
                         control_loadinganimation.Visibility = System.Windows.Visibility.Visible;
@@ -331,12 +331,12 @@ namespace folgekostenrechner.modules
                     MessageBoxResult result2 = MessageBox.Show("Die temporäre PDF-Datei wird noch verwendet. Bitte schließen Sie zunächst alle Anwendungen, in denen diese Datei geöffnet ist.", "Datei wird noch verwendet", MessageBoxButton.OK);
                     if (result2 == MessageBoxResult.OK)
                     {
-                        fileinusecatch = false;
+                        fileopened = false;
                         return;
                     }
                 }
 
-                if (fileinusecatch == true)
+                if (fileopened == true)
                 {
                     brd_main_blende.Visibility = System.Windows.Visibility.Visible;
                     control_loadinganimation.Visibility = System.Windows.Visibility.Visible;
@@ -514,7 +514,7 @@ namespace folgekostenrechner.modules
                 // year columns per page, so the page count is rounded up. For example, with a
                 // 20-year period and 5 columns per page, 21 columns need Ceiling(21 / 5) = 5
                 // pages.
-                details_pagesperdatagroup = (int)Math.Ceiling(((double)(betrachtungszeitraum_gesamt+1) / (double)details_datacolumnsperpage));
+                details_pagesperdatagroup = (int)Math.Ceiling((double)(betrachtungszeitraum_gesamt+1) / details_datacolumnsperpage);
                 // This is what remains of the year columns after the pages before the last are
                 // filled. For example, 21 - (5 - 1) * 5 = 1 column goes on the last page; when the
                 // year count divides evenly, the last page is full.
@@ -675,7 +675,7 @@ namespace folgekostenrechner.modules
                     create_newpage(doc, "", "");
 
                     PdfPTable datatable = new PdfPTable(1);
-                    Font headerfont = new Font(Font.HELVETICA, 24, (int)Font.BOLD, BaseColor.Black);
+                    Font headerfont = new Font(Font.HELVETICA, 24, Font.BOLD, BaseColor.Black);
                     PdfPCell headercell = new PdfPCell(new Phrase("Anhang", headerfont));
                     headercell.HorizontalAlignment = Element.ALIGN_CENTER;
                     headercell.BorderWidth = 0f;

@@ -35,7 +35,7 @@ namespace folgekostenrechner.modules
             {
                 System.Drawing.Font chartarea_axis_font = new System.Drawing.Font("Helvetica", 20);
                 System.Drawing.Font chart_title_font = new System.Drawing.Font("Helvetica", 34, System.Drawing.FontStyle.Bold);
-                iTextSharp.text.Font legend_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 0);
+                iTextSharp.text.Font legend_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.NORMAL);
 
                 // technische Herstellungskosten ---
                 ChartArea chartarea_technisch = this.create_chartarea("Herstellungskosten", chartarea_axis_font);
@@ -573,8 +573,7 @@ namespace folgekostenrechner.modules
                 table_glosar_item.SpacingAfter = 10;
 
                 // concept cell
-                iTextSharp.text.Font glosaritem_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 1);
-                // Font style 1 is bold and style 0 is normal, in iTextSharp's style flags.
+                iTextSharp.text.Font glosaritem_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.BOLD);
                 PdfPCell cell_glosaritem_concept = new PdfPCell(new Phrase(glosaritem[0], glosaritem_font));
                 cell_glosaritem_concept.PaddingLeft = 3;
                 cell_glosaritem_concept.BorderWidth = 0;
@@ -582,8 +581,8 @@ namespace folgekostenrechner.modules
                 table_glosar_item.AddCell(cell_glosaritem_concept);
 
                 // wording cell
-                iTextSharp.text.Font glosarwodring_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 0);
-                PdfPCell cell_glosaritem_wording = new PdfPCell(new Phrase(glosaritem[1], glosarwodring_font));
+                iTextSharp.text.Font glosarwording_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.NORMAL);
+                PdfPCell cell_glosaritem_wording = new PdfPCell(new Phrase(glosaritem[1], glosarwording_font));
                 cell_glosaritem_wording.PaddingLeft = 3;
                 cell_glosaritem_wording.BorderWidth = 0;
                 table_glosar_item.AddCell(cell_glosaritem_wording);
@@ -622,7 +621,7 @@ namespace folgekostenrechner.modules
                 titlespacingafter = 10;
             }
 
-            iTextSharp.text.Font title_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, titlefontsize, 1);
+            iTextSharp.text.Font title_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, titlefontsize, iTextSharp.text.Font.BOLD);
             iTextSharp.text.Paragraph para_title = new iTextSharp.text.Paragraph(new Phrase(content, title_font));
             para_title.SpacingAfter = titlespacingafter;
             doc.Add(para_title);
@@ -635,7 +634,7 @@ namespace folgekostenrechner.modules
         private void create_paragraph(Document doc, string content, bool endblock = true)
         {
             float paragraphfontsize = 9;
-            iTextSharp.text.Font paragraph_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, paragraphfontsize, 0);
+            iTextSharp.text.Font paragraph_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, paragraphfontsize, iTextSharp.text.Font.NORMAL);
             iTextSharp.text.Paragraph para_mainblockparagraph = new iTextSharp.text.Paragraph(new Phrase(content, paragraph_font));
             para_mainblockparagraph.SpacingAfter = 8;
             if (endblock)
@@ -727,7 +726,7 @@ namespace folgekostenrechner.modules
         /// </summary>
         private void create_metalabel_table(PdfPTable table, string content, int rowspan, iTextSharp.text.BaseColor bgcolor)
         {
-            iTextSharp.text.Font metalabel_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 1);
+            iTextSharp.text.Font metalabel_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.BOLD);
             PdfPCell metalabel_cell = new PdfPCell(new Phrase(content, metalabel_font));
             metalabel_cell.HorizontalAlignment = Element.ALIGN_CENTER;
             metalabel_cell.VerticalAlignment = Element.ALIGN_MIDDLE;
@@ -789,7 +788,7 @@ namespace folgekostenrechner.modules
 
         private PdfPCell create_cell_header(string content)
         {
-            iTextSharp.text.Font header_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, 1);
+            iTextSharp.text.Font header_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8, iTextSharp.text.Font.BOLD);
             PdfPCell cell_header = new PdfPCell(new Phrase(content, header_font));
             cell_header.VerticalAlignment = Element.ALIGN_MIDDLE;
             cell_header.HorizontalAlignment = Element.ALIGN_RIGHT;
@@ -808,12 +807,12 @@ namespace folgekostenrechner.modules
             if (mainrow)
             {
                 rownamefontsize = 8.2f;
-                rowname_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, rownamefontsize, 1);
+                rowname_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, rownamefontsize, iTextSharp.text.Font.BOLD);
             }
             if (!mainrow)
             {
                 rownamefontsize = 7.4f;
-                rowname_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, rownamefontsize, 0);
+                rowname_font = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, rownamefontsize, iTextSharp.text.Font.NORMAL);
             }
 
             PdfPCell cell_rowname = new PdfPCell(new Phrase(content, rowname_font));
