@@ -65,32 +65,32 @@ namespace folgekostenrechner.modules
         public string datenaufbereitung_double(double In)
         {
             //Rundung für die ggf. vorhandenen Nachkommastellen des eingegebenen Werts
-            double value_Rest_sparen = Math.Round(In);
+            double gerundet = Math.Round(In);
 
 
             // In / Math.Round(In) equals exactly 1 only for whole numbers, which then get no
             // decimals. Values that round to 0 get a divisor of ±1 so the division never divides
             // by zero.
-            if (value_Rest_sparen == 0)
+            if (gerundet == 0)
             {
                 //um bei weitere Divisionen Divisor ungleich Null zu belassen
                 if (In < 0)
                 {
-                    value_Rest_sparen = -1;
+                    gerundet = -1;
                 }
                 if (In > 0)
                 {
-                    value_Rest_sparen = 1;
+                    gerundet = 1;
                 }
                 if (In == 0)
                 {
-                    value_Rest_sparen = 1;
+                    gerundet = 1;
                 }
             }
 
             // Example: 3 gives 3/3 = 1, so it is whole. 2.5 gives 2.5/2 = 1.25, since Math.Round
             // rounds to even, so it is fractional.
-            double restberechnung = In / value_Rest_sparen;
+            double quotient = In / gerundet;
 
             try
             {
@@ -99,7 +99,7 @@ namespace folgekostenrechner.modules
                     return "0";
                 }
 
-                else if (restberechnung != 1)
+                else if (quotient != 1)
                 {
                     string ergaenzewert = "";
                     // The format "#,#.##" drops the leading zero. Prepending "0" turns 0.5 into

@@ -202,7 +202,7 @@ namespace folgekostenrechner.modules
             // A rounded value of zero would make the division below undefined, so In + 1 is used
             // as the divisor instead. For 0.25 this gives 0.25 / 1.25 = 0.2, which is not 1, so
             // the value goes to the decimal branch.
-            double decpart = In / intpart;
+            double quotient = In / intpart;
             try
             {
                 if (In == 0.0)
@@ -216,7 +216,7 @@ namespace folgekostenrechner.modules
                         returnString = "";
                     }
                 }
-                else if (decpart != 1.0)
+                else if (quotient != 1.0)
                 {
                     string zeropart = "";
                     // The "#,#.##" format prints no leading zero for values between -1 and 1, so

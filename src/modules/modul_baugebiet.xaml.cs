@@ -164,27 +164,27 @@ namespace folgekostenrechner.modules
         {
             // The rounded value only serves to tell whether a fractional part exists. It is forced
             // to ±1 when it rounds to 0, so the division below never divides by zero.
-            double ZuLoeschendeStellen = Math.Round(In);
-            if(ZuLoeschendeStellen == 0)
+            double gerundet = Math.Round(In);
+            if(gerundet == 0)
             {
                 if(In < 0)
                 {
-                    ZuLoeschendeStellen = -1;
+                    gerundet = -1;
                 }
 
                 if(In > 0)
                 {
-                    ZuLoeschendeStellen = 1;
+                    gerundet = 1;
                 }
 
                 if(In == 0)
                 {
-                    ZuLoeschendeStellen = 1;
+                    gerundet = 1;
                 }
             }
             // The quotient is exactly 1 only when In is already whole. For example, 12/12 is 1,
             // while 12.4/12 is not. So any value other than 1 selects the two-decimal format.
-            double koeffizient = In / ZuLoeschendeStellen;
+            double koeffizient = In / gerundet;
             try
             {
                 if(In == 0)

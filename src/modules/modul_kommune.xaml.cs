@@ -128,14 +128,14 @@ namespace folgekostenrechner.modules
         public static string datenaufbereitung_double(double In)
         {
             //check if number has decimal places
-            double Out = Math.Round(In);
-            if (Out == 0)
+            double gerundet = Math.Round(In);
+            if (gerundet == 0)
             {
-                if (In < 0) Out = -1;
-                if (In > 0) Out = 1;
-                if (In == 0) Out = 1;
+                if (In < 0) gerundet = -1;
+                if (In > 0) gerundet = 1;
+                if (In == 0) gerundet = 1;
             }
-            double modulo = In / Out;
+            double quotient = In / gerundet;
 
             try
             {
@@ -144,7 +144,7 @@ namespace folgekostenrechner.modules
                 {
                     return "0";
                 }
-                else if (modulo != 1)
+                else if (quotient != 1)
                 {
                     string prefix = "";
                     // The "#,#.##" format writes no leading zero, so "0" is prepended for values

@@ -104,18 +104,18 @@ namespace folgekostenrechner.modules
         {
             
             string outstring;
-            // In / Math.Round(In) equals exactly 1 only for whole numbers, so auxdouble picks the
+            // In / Math.Round(In) equals exactly 1 only for whole numbers, so quotient picks the
             // branch. When the value rounds to 0, the divisor is forced to ±1 to avoid dividing by
-            // zero. For example 0.4 gives a divisor of 1 and auxdouble 0.4, so it takes the
+            // zero. For example 0.4 gives a divisor of 1 and quotient 0.4, so it takes the
             // decimal branch.
-            double displayscale = Math.Round(In);
-            if (displayscale == 0)
+            double gerundet = Math.Round(In);
+            if (gerundet == 0)
             {
-                if (In < 0) {displayscale = -1;}
-                if (In > 0) {displayscale = 1;}
-                if (In == 0) {displayscale = 1;}
+                if (In < 0) {gerundet = -1;}
+                if (In > 0) {gerundet = 1;}
+                if (In == 0) {gerundet = 1;}
             }
-            double auxdouble = In / displayscale;
+            double quotient = In / gerundet;
             try
             {
                 // Zero needs its own case because "#,#" formats 0 as an empty string.
@@ -123,7 +123,7 @@ namespace folgekostenrechner.modules
                 {
                     outstring = "0";
                 }
-                else if (auxdouble != 1)
+                else if (quotient != 1)
                 {
                     string vornull = "";
                     // "#,#.##" drops the leading zero for values below 1 (0.5 comes out as ",5" or

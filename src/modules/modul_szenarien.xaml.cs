@@ -187,13 +187,13 @@ namespace folgekostenrechner.modules
                 }
                 else if (nachkomma != 1.0)
                 {
-                    string rettung = "";
+                    string vornull = "";
 
                     // The pattern "#,#.##" prints no leading zero, so "0" is prefixed for values
                     // between −1 and 1. Example: 0.5 shows as "0" + ",5" in the current culture.
                     if ((In > -1) && (In < 1) && (Math.Abs(In).ToString("#,#.##") != "1"))
                     {
-                        rettung = "0";
+                        vornull = "0";
                     }
 
                     if (In < 0)
@@ -201,11 +201,11 @@ namespace folgekostenrechner.modules
                         In = In * (-1);
                         // The sign is written separately as "- ", and the absolute value is
                         // formatted.
-                        return "- "+rettung+In.ToString("#,#.##");
+                        return "- "+vornull+In.ToString("#,#.##");
                     }
                     else
                     {
-                        return rettung+In.ToString("#,#.##");
+                        return vornull+In.ToString("#,#.##");
                     }
                 }
                 else
