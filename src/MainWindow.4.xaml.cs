@@ -719,7 +719,7 @@ namespace folgekostenrechner
                     // Municipal land after readjustment is the land held at project start plus the
                     // land added by the readjustment. Example: 8000 + 2000 = 10000 m².
                     double nblflaeche_kommunalnachumlegung = (nblflaeche_kommunalbeiprojektbeginn + nblflaeche_durchumlegung);
-                    double nblflaeche_wertdereingeworfenengrundstuecke = (ToDouble(inputdata.qmwerteingeworfenergrundstuecke));
+                    double qmwert_eingeworfenegrundstuecke = (ToDouble(inputdata.qmwerteingeworfenergrundstuecke));
                     double nblflaeche_zuerwerben = (ToDouble(inputdata.groessezuerwerbenderflaeche));
                     // The value of the land to acquire is the price per m² times the area.
                     // Example: 50 * 4000 = 200000.
@@ -727,8 +727,8 @@ namespace folgekostenrechner
                     // Land brought in and land to acquire are scaled to net building land by
                     // nblfaktor. Example: 8000 * 0.75 = 6000 and 4000 * 0.75 = 3000.
                     double nblflaeche_eingeworfen = (nblflaeche_kommunalbeiprojektbeginn * nblfaktor);
-                    double nblflaeche_zuerwerbenInterne = (nblflaeche_zuerwerben * nblfaktor);
-                    modulbaugebiet.inp_werteingeworfenergrundstuecke.Text = datenaufbereitung_double((nblflaeche_kommunalbeiprojektbeginn * nblflaeche_wertdereingeworfenengrundstuecke));
+                    double nblflaeche_zuerwerben_netto = (nblflaeche_zuerwerben * nblfaktor);
+                    modulbaugebiet.inp_werteingeworfenergrundstuecke.Text = datenaufbereitung_double((nblflaeche_kommunalbeiprojektbeginn * qmwert_eingeworfenegrundstuecke));
                     // Percentages are shares of gross land in m². Example: 8000 / 40000 * 100 =
                     // 20.
                     modulbaugebiet.inp_kommunalerflaechenanteilbeiprojektbeginn.Text = datenaufbereitung_double(qm_brutto > 0 ? (nblflaeche_kommunalbeiprojektbeginn / qm_brutto * 100) : 0);
@@ -741,10 +741,10 @@ namespace folgekostenrechner
                     // neighbouring fields, which go through datenaufbereitung_double.
                     modulbaugebiet.inp_nblflaeche_durchumlegung.Text = inputdata.groessedurchumlegungzugefallenerflaechen;
                     modulbaugebiet.inp_nblflaeche_eingeworfen.Text = datenaufbereitung_double(nblflaeche_eingeworfen);
-                    modulbaugebiet.inp_nblflaeche_zuerwerben.Text = datenaufbereitung_double(nblflaeche_zuerwerbenInterne);
+                    modulbaugebiet.inp_nblflaeche_zuerwerben.Text = datenaufbereitung_double(nblflaeche_zuerwerben_netto);
                     // The municipal net-land total adds the unscaled readjustment area to the two
                     // scaled areas. Example: 2000 + 6000 + 3000 = 11000.
-                    modulbaugebiet.inp_nblflaeche_summekommunal.Text = datenaufbereitung_double((ToDouble(inputdata.groessedurchumlegungzugefallenerflaechen) + nblflaeche_eingeworfen + nblflaeche_zuerwerbenInterne));
+                    modulbaugebiet.inp_nblflaeche_summekommunal.Text = datenaufbereitung_double((ToDouble(inputdata.groessedurchumlegungzugefallenerflaechen) + nblflaeche_eingeworfen + nblflaeche_zuerwerben_netto));
                 
                 }
 

@@ -208,7 +208,7 @@ namespace folgekostenrechner.modules
 
                     double txtBoxValue = ToDouble(txtbox.Text);
 
-                    string trimvar = "";
+                    string grenzwert_text = "";
 
                     //ex_forbiddenvalue
                     if (ex_forbiddenvalue == true)
@@ -220,17 +220,17 @@ namespace folgekostenrechner.modules
                             // anything else uses the default display format.
                             if (datenaufbereitung == "none")
                             {
-                                trimvar = forbiddenvalue.ToString();
+                                grenzwert_text = forbiddenvalue.ToString();
                             }
                             else if (datenaufbereitung == "precise")
                             {
-                                trimvar = datenaufbereitung_double_permanentenachkommastellen(forbiddenvalue);
+                                grenzwert_text = datenaufbereitung_double_permanentenachkommastellen(forbiddenvalue);
                             }
                             else
                             {
-                                trimvar = datenaufbereitung_double(forbiddenvalue);
+                                grenzwert_text = datenaufbereitung_double(forbiddenvalue);
                             }
-                            out_ex = "Ihre Eingabe darf nicht " + trimvar + unit + " sein.";
+                            out_ex = "Ihre Eingabe darf nicht " + grenzwert_text + unit + " sein.";
                             // A forbidden value clears the box, while a bound violation replaces
                             // the text with the formatted bound.
                             txtbox.Text = "";
@@ -243,22 +243,22 @@ namespace folgekostenrechner.modules
                         {
                             if (datenaufbereitung == "none")
                             {
-                                trimvar = min.ToString();
+                                grenzwert_text = min.ToString();
                             }
                             else if (datenaufbereitung == "precise")
                             {
-                                trimvar = datenaufbereitung_double_permanentenachkommastellen(min);
+                                grenzwert_text = datenaufbereitung_double_permanentenachkommastellen(min);
                             }
                             else
                             {
-                                trimvar = datenaufbereitung_double(min);
+                                grenzwert_text = datenaufbereitung_double(min);
                             }
-                            out_ex = "Ihre Eingabe darf " + trimvar + unit + " nicht unterschreiten.";
+                            out_ex = "Ihre Eingabe darf " + grenzwert_text + unit + " nicht unterschreiten.";
                             if (anmerkung_min != "")
                             {
                                 out_ex = out_ex + "\n\n" + anmerkung_min;
                             }
-                            txtbox.Text = trimvar;
+                            txtbox.Text = grenzwert_text;
                         }
                     }
                     //ex_ueberschreitung
@@ -268,24 +268,24 @@ namespace folgekostenrechner.modules
                         {
                             if (datenaufbereitung == "none")
                             {
-                                trimvar = max.ToString();
+                                grenzwert_text = max.ToString();
                             }
                             else if (datenaufbereitung == "precise")
                             {
-                                trimvar = datenaufbereitung_double_permanentenachkommastellen(max);
+                                grenzwert_text = datenaufbereitung_double_permanentenachkommastellen(max);
                             }
                             else
                             {
-                                trimvar = datenaufbereitung_double(max);
+                                grenzwert_text = datenaufbereitung_double(max);
                             }
-                            out_ex = "Ihre Eingabe darf " + trimvar + unit + " nicht überschreiten.";
+                            out_ex = "Ihre Eingabe darf " + grenzwert_text + unit + " nicht überschreiten.";
                             if (anmerkung_max != "")
                             {
                                 out_ex = out_ex + "\n\n" + anmerkung_max;
                             }
                             // The box is clamped to the maximum as displayed, in the same
                             // formatted form as used in the message.
-                            txtbox.Text = trimvar;
+                            txtbox.Text = grenzwert_text;
                         }
                     }
                 }

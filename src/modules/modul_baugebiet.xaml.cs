@@ -1149,7 +1149,7 @@ namespace folgekostenrechner.modules
                 System.Windows.Controls.TextBox senderitem = sender as System.Windows.Controls.TextBox;
 
                 string validationtext = "";
-                bool suggestdatavaliditycheck = false;
+                bool allowempty = false;
 
                 bool entwicklungsbeginn_min_voraussichtlicheraufsiedlungsbeginn = true;
 
@@ -1677,7 +1677,7 @@ namespace folgekostenrechner.modules
                 double flaeche_ein = 0;
                 double flaeche_abg = 0;
 
-                string grundstuecksbereich_flaechengroessen_unter_1hektar_hint = "";
+                string flaechensumme_hint = "";
 
                 if(senderitem.Name == "inp_groessedurchumlegungzugefallenerflaechen"
                     || senderitem.Name == "inp_groessekommunalerflaechenbeiprojektbeginn"
@@ -1693,7 +1693,7 @@ namespace folgekostenrechner.modules
                     // infinity, not an exception.
                     nettobaulandverhaeltnis = flaeche_nettobauland_qm / flaeche_bruttobauland_qm;
 
-                    grundstuecksbereich_flaechengroessen_unter_1hektar_hint = "Die berechnete Summe von \n\n" +
+                    flaechensumme_hint = "Die berechnete Summe von \n\n" +
                         " - bereits in kommunalem Eigentum befindlichem Bruttobauland, \n\n" +
                         " - durch Umlegung erworbenem Nettobauland (entsprechende BBL-Fläche wird nach dem " +
                         "durch die Flächenverteilung festgelegten Verhältnis berechnet) und \n\n" +
@@ -1736,7 +1736,7 @@ namespace folgekostenrechner.modules
                         , false, 0
                         , true, 0
                         , true, flaeche_neu_z
-                        , "m²", "default", "", grundstuecksbereich_flaechengroessen_unter_1hektar_hint);
+                        , "m²", "default", "", flaechensumme_hint);
                 }
 
                 if(senderitem.Name == "inp_groessekommunalerflaechenbeiprojektbeginn")
@@ -1750,7 +1750,7 @@ namespace folgekostenrechner.modules
                         , false, 0
                         , true, 0
                         , true, flaeche_ein
-                        , "m²", "default", "", grundstuecksbereich_flaechengroessen_unter_1hektar_hint);
+                        , "m²", "default", "", flaechensumme_hint);
                 }
 
                 if(senderitem.Name == "inp_qmwerteingeworfenergrundstuecke")
@@ -1771,7 +1771,7 @@ namespace folgekostenrechner.modules
                         , false, 0
                         , true, 0
                         , true, flaeche_abg
-                        , "m²", "default", "", grundstuecksbereich_flaechengroessen_unter_1hektar_hint);
+                        , "m²", "default", "", flaechensumme_hint);
                 }
 
                 if(senderitem.Name == "inp_qmwertzuerwerbendergrundstuecke")
@@ -1960,7 +1960,7 @@ namespace folgekostenrechner.modules
                     }
 
                     //formatieren
-                    if(senderitem.Text != "" || suggestdatavaliditycheck == true)
+                    if(senderitem.Text != "" || allowempty == true)
                     {
                         // Names, years and notes are left as typed. Every other text is parsed and
                         // reformatted, so "1234,5" becomes "1.234,5".
@@ -2305,8 +2305,8 @@ namespace folgekostenrechner.modules
         private void inputlostfocus_kostenabsolutrelativ(object sender, RoutedEventArgs e)
         {
             System.Windows.Controls.TextBox senderitem = sender as System.Windows.Controls.TextBox;
-            string ondeploflaeche_text = senderitem.Text;
-            double ondeploflaeche = ToDouble(ondeploflaeche_text);
+            string eingabewert_text = senderitem.Text;
+            double eingabewert = ToDouble(eingabewert_text);
 
             try
             {
@@ -2317,47 +2317,47 @@ namespace folgekostenrechner.modules
                     if(senderitem.Name == "inp_verwaltungskostenabsolut")
                     {
                         this.inp_verwaltungskostenrelativ.Text = datenaufbereitung_double(
-                            ondeploflaeche / nettobauland);
+                            eingabewert / nettobauland);
                     }
                     if(senderitem.Name == "inp_verwaltungskostenrelativ")
                     {
                         this.inp_verwaltungskostenabsolut.Text = datenaufbereitung_double(
-                            ondeploflaeche * nettobauland);
+                            eingabewert * nettobauland);
                     }
 
                     if(senderitem.Name == "inp_staedtebaulicheplanungkostenabsolut")
                     {
                         this.inp_staedtebaulicheplanungkostenrelativ.Text = datenaufbereitung_double(
-                            ondeploflaeche / nettobauland);
+                            eingabewert / nettobauland);
                     }
                     if(senderitem.Name == "inp_staedtebaulicheplanungkostenrelativ")
                     {
                         this.inp_staedtebaulicheplanungkostenabsolut.Text = datenaufbereitung_double(
-                            ondeploflaeche * nettobauland);
+                            eingabewert * nettobauland);
                     }
 
 
                     if(senderitem.Name == "inp_ingenieursplanungkostenabsolut")
                     {
                         this.inp_ingenieursplanungkostenrelativ.Text = datenaufbereitung_double(
-                            ondeploflaeche / nettobauland);
+                            eingabewert / nettobauland);
                     }
                     if(senderitem.Name == "inp_ingenieursplanungkostenrelativ")
                     {
                         this.inp_ingenieursplanungkostenabsolut.Text = datenaufbereitung_double(
-                            ondeploflaeche * nettobauland);
+                            eingabewert * nettobauland);
                     }
 
 
                     if(senderitem.Name == "inp_vermessungskostenabsolut")
                     {
                         this.inp_vermessungskostenrelativ.Text = datenaufbereitung_double(
-                            ondeploflaeche / nettobauland);
+                            eingabewert / nettobauland);
                     }
                     if(senderitem.Name == "inp_vermessungskostenrelativ")
                     {
                         this.inp_vermessungskostenabsolut.Text = datenaufbereitung_double(
-                            ondeploflaeche * nettobauland);
+                            eingabewert * nettobauland);
                     }
                 }
 
@@ -2365,18 +2365,18 @@ namespace folgekostenrechner.modules
                 // For example, 200000 € over 400 m gives 500 €/lfdm. Both the length and the
                 // entered value must be positive.
                 if(ToDouble(this.inputdata.laengeumauszubauenderstrassen) > 0 &&
-                    ondeploflaeche > 0)
+                    eingabewert > 0)
                 {
                     if(senderitem.Name == "inp_gesamtkostenumausbaubestehenderstrassen")
                     {
                         this.inp_kostenumausbaubestehenderstrassenrelativ.Text =
-                            datenaufbereitung_double(ondeploflaeche /
+                            datenaufbereitung_double(eingabewert /
                             ToDouble(this.inputdata.laengeumauszubauenderstrassen));
                     }
                     if(senderitem.Name == "inp_kostenumausbaubestehenderstrassenrelativ")
                     {
                         this.inp_gesamtkostenumausbaubestehenderstrassen.Text =
-                            datenaufbereitung_double(ondeploflaeche *
+                            datenaufbereitung_double(eingabewert *
                             ToDouble(this.inputdata.laengeumauszubauenderstrassen));
                     }
                 }
@@ -2386,7 +2386,7 @@ namespace folgekostenrechner.modules
                     ToDouble(this.inputdata.kostenumausbaubestehenderstrassenrelativ) > 0)
                 {
                     this.inp_gesamtkostenumausbaubestehenderstrassen.Text =
-                        datenaufbereitung_double(ondeploflaeche *
+                        datenaufbereitung_double(eingabewert *
                         ToDouble(this.inputdata.kostenumausbaubestehenderstrassenrelativ));
                 }
             }
@@ -2436,7 +2436,7 @@ namespace folgekostenrechner.modules
                 double flaeche_abg =
                     ToDouble(this.inp_groessezuerwerbenderflaeche.Text);
 
-                double qm_abg_euro =
+                double wert_abg_euro =
                     ToDouble(this.inp_qmwertzuerwerbendergrundstuecke.Text) * flaeche_abg;
 
 
@@ -2460,7 +2460,7 @@ namespace folgekostenrechner.modules
                 this.inp_kommunalerflaechenanteilbeiabverkauf.Text =
                     datenaufbereitung_double(bruttobauland_qm > 0 ? ((flaeche_neu_z + flaeche_ein + flaeche_abg) / bruttobauland_qm) * 100 : 0);
 
-                if(qm_abg_euro <= 0)
+                if(wert_abg_euro <= 0)
                 {
                     // Zero or negative values are shown as a plain "0" instead of being formatted.
                     this.inp_wertzuerwerbendergrundstuecke.Text = "0";
@@ -2468,7 +2468,7 @@ namespace folgekostenrechner.modules
                 else
                 {
                     this.inp_wertzuerwerbendergrundstuecke.Text =
-                        datenaufbereitung_double(qm_abg_euro);
+                        datenaufbereitung_double(wert_abg_euro);
                 }
 
                 // Land from reallocation is already net land, so it is copied over without

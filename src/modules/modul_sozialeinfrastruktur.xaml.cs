@@ -248,8 +248,8 @@ namespace folgekostenrechner.modules
                 inptxtbox = sender as TextBox;
                 // Marks the field being edited. inputlosingfocus switches it back to the normal
                 // style once the value is valid.
-                Style snormal = this.FindResource("tabpagetextboxselectedstyle") as Style;
-                inptxtbox.Style = snormal;
+                Style sselected = this.FindResource("tabpagetextboxselectedstyle") as Style;
+                inptxtbox.Style = sselected;
             }
             else if (sender.GetType() == typeof(ComboBox))
             {
@@ -325,7 +325,7 @@ namespace folgekostenrechner.modules
             {
                 TextBox inptxtbox = sender as TextBox;
                 string validationout = "";
-                bool inpr = false;
+                bool hatwert = false;
 
                 if (inptxtbox.Name == "inp_kinderkrippe_verfuegbarekapazitaet")
                 {
@@ -435,8 +435,8 @@ namespace folgekostenrechner.modules
                     inptxtbox.Style = snormal;
                     // Valid non-empty text is parsed and rewritten in display form. For example
                     // "1234,5" becomes "1.234,5" under a German culture. An empty field stays
-                    // empty, because inpr is never set to true here.
-                    if (inptxtbox.Text != "" || inpr == true)
+                    // empty, because hatwert is never set to true here.
+                    if (inptxtbox.Text != "" || hatwert == true)
                     {
                         double auxdouble = ToDouble(inptxtbox.Text);
                         inptxtbox.Text = datenaufbereitung_double(auxdouble);

@@ -841,9 +841,9 @@ namespace folgekostenrechner.modules
                 double fördermengekiga = pszdata[7];
                 double fördermengegrundschule = pszdata[8];
 
-                double kostenkinderkrippefreiwillig = pszdata[9];
-                double kostenkigafreiwilliv = pszdata[10];
-                double kostengrundschulefreiwillig = pszdata[11];
+                double kinderkrippe_gruppengroesse = pszdata[9];
+                double kiga_gruppengroesse = pszdata[10];
+                double grundschule_gruppengroesse = pszdata[11];
 
                 double anzahl = 0;
                 double kosten = 0;
@@ -855,7 +855,7 @@ namespace folgekostenrechner.modules
 
                     // The cost is the group count × the value in slot 9–11 (group size) × the
                     // value in slot 3–5 (cost per child). Example: 2 × 10 × 30 000 = 600 000.
-                    kosten = anzahl * kostenkinderkrippefreiwillig * kostenkinderkrippe;
+                    kosten = anzahl * kinderkrippe_gruppengroesse * kostenkinderkrippe;
                     //Kosten berechnen
                     inp_a_kinderkrippe_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kosten);
 
@@ -872,7 +872,7 @@ namespace folgekostenrechner.modules
                     //Anzahl aus Textbox einlesen
                     anzahl = ToDouble(inp_a_kiga_anzahlgruppen.Text);
 
-                    kosten = anzahl * kostenkigafreiwilliv * kostenkiga;
+                    kosten = anzahl * kiga_gruppengroesse * kostenkiga;
                     //Kosten berechnen
                     inp_a_kiga_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kosten);
 
@@ -885,7 +885,7 @@ namespace folgekostenrechner.modules
                     //Anzahl aus Textbox einlesen
                     anzahl = ToDouble(inp_a_grundschule_anzahlgruppen.Text);
 
-                    kosten = anzahl * kostengrundschulefreiwillig * kostengrundschule;
+                    kosten = anzahl * grundschule_gruppengroesse * kostengrundschule;
                     //Kosten berechnen
                     inp_a_grundschule_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kosten);
 
@@ -899,7 +899,7 @@ namespace folgekostenrechner.modules
                     //Anzahl aus Textbox einlesen
                     anzahl = ToDouble(inp_b_kinderkrippe_anzahlgruppen.Text);
 
-                    kosten = anzahl * kostenkinderkrippefreiwillig * kostenkinderkrippe;
+                    kosten = anzahl * kinderkrippe_gruppengroesse * kostenkinderkrippe;
                     //Kosten berechnen
                     inp_b_kinderkrippe_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kosten);
 
@@ -912,7 +912,7 @@ namespace folgekostenrechner.modules
                     //Anzahl aus Textbox einlesen
                     anzahl = ToDouble(inp_b_kiga_anzahlgruppen.Text);
 
-                    kosten = anzahl * kostenkigafreiwilliv * kostenkiga;
+                    kosten = anzahl * kiga_gruppengroesse * kostenkiga;
                     //Kosten berechnen
                     inp_b_kiga_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kosten);
 
@@ -925,7 +925,7 @@ namespace folgekostenrechner.modules
                     //Anzahl aus Textbox einlesen
                     anzahl = ToDouble(inp_b_grundschule_anzahlgruppen.Text);
 
-                    kosten = anzahl * kostengrundschulefreiwillig * kostengrundschule;
+                    kosten = anzahl * grundschule_gruppengroesse * kostengrundschule;
                     //Kosten berechnen
                     inp_b_grundschule_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kosten);
 
@@ -938,7 +938,7 @@ namespace folgekostenrechner.modules
                     //Anzahl aus Textbox einlesen
                     anzahl = ToDouble(inp_c_kinderkrippe_anzahlgruppen.Text);
 
-                    kosten = anzahl * kostenkinderkrippefreiwillig * kostenkinderkrippe;
+                    kosten = anzahl * kinderkrippe_gruppengroesse * kostenkinderkrippe;
                     //Kosten berechnen
                     inp_c_kinderkrippe_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kosten);
 
@@ -951,7 +951,7 @@ namespace folgekostenrechner.modules
                     //Anzahl aus Textbox einlesen
                     anzahl = ToDouble(inp_c_kiga_anzahlgruppen.Text);
 
-                    kosten = anzahl * kostenkigafreiwilliv * kostenkiga;
+                    kosten = anzahl * kiga_gruppengroesse * kostenkiga;
                     //Kosten berechnen
                     inp_c_kiga_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kosten);
 
@@ -964,7 +964,7 @@ namespace folgekostenrechner.modules
                     //Anzahl aus Textbox einlesen
                     anzahl = ToDouble(inp_c_grundschule_anzahlgruppen.Text);
 
-                    kosten = anzahl * kostengrundschulefreiwillig * kostengrundschule;
+                    kosten = anzahl * grundschule_gruppengroesse * kostengrundschule;
                     //Kosten berechnen
                     inp_c_grundschule_kostenansatzerweiterungsmassnahmen.Text = datenaufbereitung_double(kosten);
 
@@ -1165,7 +1165,7 @@ namespace folgekostenrechner.modules
                 // so index jahreslauf is the last year.
                 int jahreslauf = tz_versatz + tz_siedlungsende;
 
-                double szenarioatzversatz = a_binnenzuzugsquote / 100;
+                double szenariobinnenzuzugsquote = a_binnenzuzugsquote / 100;
                 double szenarioauslastung = a_auslastungsgradzumende / 100;
                 string szenarioaufsiedlungsverlauf = a_aufsiedlungsverlauf;
                 // DoubleToInt rounds the build-out year count, so 4.5 becomes 4 because
@@ -1174,7 +1174,7 @@ namespace folgekostenrechner.modules
 
                 if (szenario == "b")
                 {
-                    szenarioatzversatz = b_binnenzuzugsquote / 100;
+                    szenariobinnenzuzugsquote = b_binnenzuzugsquote / 100;
                     szenarioauslastung = b_auslastungsgradzumende / 100;
                     szenarioaufsiedlungsverlauf = b_aufsiedlungsverlauf;
                     szenarioaufsiedlungmaximal = DoubleToInt(b_aufsiedlungmaximal);
@@ -1183,7 +1183,7 @@ namespace folgekostenrechner.modules
 
                 if (szenario == "c")
                 {
-                    szenarioatzversatz = c_binnenzuzugsquote / 100;
+                    szenariobinnenzuzugsquote = c_binnenzuzugsquote / 100;
                     szenarioauslastung = c_auslastungsgradzumende / 100;
                     szenarioaufsiedlungsverlauf = c_aufsiedlungsverlauf;
                     szenarioaufsiedlungmaximal = DoubleToInt(c_aufsiedlungmaximal);
@@ -1196,7 +1196,7 @@ namespace folgekostenrechner.modules
                 double kapazitaet = Math.Round(nettobauland * bebauungsdichte * einwohnerjewohneinheit);
                 // Share of new residents who come from outside the municipality. A
                 // binnenzuzugsquote of 30 % gives 0.7. Only this share counts as extra demand.
-                double zuwanderungsquote = 1 - szenarioatzversatz;
+                double zuwanderungsquote = 1 - szenariobinnenzuzugsquote;
                 // The logistic curve is stretched so that it covers its steep part within
                 // aufsiedlungmaximal years, at a rate of 11 units per build-out period.
                 double diff = 11; //jahre @ 95% des maximalen logistischen wachstumsmodells
