@@ -218,11 +218,11 @@ namespace folgekostenrechner.modules
                     {
                         if (VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b) is Border)
                         {
-                            for (int c = 0; c < VisualTreeHelper.GetChildrenCount((Border)VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b)); c++)
+                            for (int c = 0; c < VisualTreeHelper.GetChildrenCount(VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b)); c++)
                             {
-                                if (VisualTreeHelper.GetChild((Border)VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b), c) is ScrollViewer)
+                                if (VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b), c) is ScrollViewer)
                                 {
-                                    (VisualTreeHelper.GetChild((Border)VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b), c) as ScrollViewer).ScrollToHorizontalOffset(scrvw.HorizontalOffset);
+                                    (VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b), c) as ScrollViewer).ScrollToHorizontalOffset(scrvw.HorizontalOffset);
                                 }
                             }
                         }
@@ -248,11 +248,11 @@ namespace folgekostenrechner.modules
                     {
                         if (VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b) is Border)
                         {
-                            for (int c = 0; c < VisualTreeHelper.GetChildrenCount((Border)VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b)); c++)
+                            for (int c = 0; c < VisualTreeHelper.GetChildrenCount(VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b)); c++)
                             {
-                                if (VisualTreeHelper.GetChild((Border)VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b), c) is ScrollViewer)
+                                if (VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b), c) is ScrollViewer)
                                 {
-                                    (VisualTreeHelper.GetChild((Border)VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b), c) as ScrollViewer).ScrollToHorizontalOffset(scrvw.HorizontalOffset);
+                                    (VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(ary_scrolldatagrids[i][a], b), c) as ScrollViewer).ScrollToHorizontalOffset(scrvw.HorizontalOffset);
                                 }
                             }
                         }
@@ -283,21 +283,21 @@ namespace folgekostenrechner.modules
         // Occurs when menulabels are being clicked.
         private void analysedetailsmenuselect(object sender, MouseButtonEventArgs e)
         {
-            Label selectedlbl_old = sender as Label;
+            Label clickedlbl = sender as Label;
             // The hidden label lbl_inv_analysedetails_selected holds the Name of the section
             // currently shown. It is the only record of the menu selection; switchszenario reads
             // it too. Until the first click its Content is not a string, so the cast gives null.
-            string selectedlbl_new = lbl_inv_analysedetails_selected.Content as string;
+            string previousselection = lbl_inv_analysedetails_selected.Content as string;
 
             // Clicking the section already shown does nothing. This also skips the scroll sync.
-            if (selectedlbl_new != selectedlbl_old.Name)
+            if (previousselection != clickedlbl.Name)
             {
                 // Starts as a throwaway Label. On the first click no branch below matches, and the
                 // unselected style lands on this label instead of a menu entry.
                 Label selectedlbl_unselect = new Label();
                 #region deselect visible menuitem
 
-                if (selectedlbl_new == lbl_analysedetails_menu_demographie.Name)
+                if (previousselection == lbl_analysedetails_menu_demographie.Name)
                 {
                     selectedlbl_unselect = lbl_analysedetails_menu_demographie;
 
@@ -320,7 +320,7 @@ namespace folgekostenrechner.modules
                     usrctrl_analysedetails_demographie_sozialeinfrastruktur.datgrAnalyseDetailsDemographieSozialeInfrastruktur_c.Visibility = Visibility.Hidden;
                     usrctrl_analysedetails_demographie_sozialeinfrastruktur.datgrAnalyseDetailsDemographieSozialeInfrastruktur_Jahre.Visibility = Visibility.Hidden;
                 }
-                if (selectedlbl_new == lbl_analysedetails_menu_herstellungskosten.Name)
+                if (previousselection == lbl_analysedetails_menu_herstellungskosten.Name)
                 {
                     selectedlbl_unselect = lbl_analysedetails_menu_herstellungskosten;
 
@@ -336,7 +336,7 @@ namespace folgekostenrechner.modules
                     usrctrl_analysedetails_herstellungskosten_sozial.datgrAnalyseDetailsHerstellungskostenSozial_b.Visibility = Visibility.Hidden;
                     usrctrl_analysedetails_herstellungskosten_sozial.datgrAnalyseDetailsHerstellungskostenSozial_c.Visibility = Visibility.Hidden;
                 }
-                if (selectedlbl_new == lbl_analysedetails_menu_statischeanalyse.Name)
+                if (previousselection == lbl_analysedetails_menu_statischeanalyse.Name)
                 {
                     selectedlbl_unselect = lbl_analysedetails_menu_statischeanalyse;
 
@@ -362,7 +362,7 @@ namespace folgekostenrechner.modules
                     usrctrl_analysedetails_statischeanalyse_verbandsgemeinde.datgrAnalyseDetailsStatischeAnalyseVerbandsgemeinde_c.Visibility = Visibility.Hidden;
                     usrctrl_analysedetails_statischeanalyse_verbandsgemeinde.datgrAnalyseDetailsStatischeAnalyseVerbandsgemeinde_Jahre.Visibility = Visibility.Hidden;
                 }
-                if (selectedlbl_new == lbl_analysedetails_menu_dynamischeanalyse.Name)
+                if (previousselection == lbl_analysedetails_menu_dynamischeanalyse.Name)
                 {
                     selectedlbl_unselect = lbl_analysedetails_menu_dynamischeanalyse;
 
@@ -388,7 +388,7 @@ namespace folgekostenrechner.modules
                     usrctrl_analysedetails_dynamischeanalyse_verbandsgemeinde.datgrAnalyseDetailsDynamischeAnalyseVerbandsgemeinde_c.Visibility = Visibility.Hidden;
                     usrctrl_analysedetails_dynamischeanalyse_verbandsgemeinde.datgrAnalyseDetailsDynamischeAnalyseVerbandsgemeinde_Jahre.Visibility = Visibility.Hidden;
                 }
-                if (selectedlbl_new == lbl_analysedetails_menu_liquiditaetsrechnung.Name)
+                if (previousselection == lbl_analysedetails_menu_liquiditaetsrechnung.Name)
                 {
                     selectedlbl_unselect = lbl_analysedetails_menu_liquiditaetsrechnung;
 
@@ -414,7 +414,7 @@ namespace folgekostenrechner.modules
                     usrctrl_analysedetails_liquiditaetsrechnung_verbandsgemeinde.datgrAnalyseDetailsLiquiditaetsrechnungVerbandsgemeinde_c.Visibility = Visibility.Hidden;
                     usrctrl_analysedetails_liquiditaetsrechnung_verbandsgemeinde.datgrAnalyseDetailsLiquiditaetsrechnungVerbandsgemeinde_Jahre.Visibility = Visibility.Hidden;
                 }
-                if (selectedlbl_new == lbl_analysedetails_menu_baulandkalkulation.Name)
+                if (previousselection == lbl_analysedetails_menu_baulandkalkulation.Name)
                 {
                     selectedlbl_unselect = lbl_analysedetails_menu_baulandkalkulation;
 
@@ -443,13 +443,13 @@ namespace folgekostenrechner.modules
                 selectedlbl_unselect.Style = style;
 
                 // This always holds, because it repeats the outer condition.
-                if (selectedlbl_new != selectedlbl_old.Name)
+                if (previousselection != clickedlbl.Name)
                 {
                     // Set clicked menu
                     Style style_selected = this.FindResource("lbl_analysedetails_menu_selected_style") as Style;
-                    selectedlbl_old.Style = style_selected;
+                    clickedlbl.Style = style_selected;
                 
-                    if (selectedlbl_old.Name == lbl_analysedetails_menu_demographie.Name)
+                    if (clickedlbl.Name == lbl_analysedetails_menu_demographie.Name)
                     {
                         #region menu selected demographie
 
@@ -489,7 +489,7 @@ namespace folgekostenrechner.modules
 
                         #endregion
                     }
-                    if (selectedlbl_old.Name == lbl_analysedetails_menu_herstellungskosten.Name)
+                    if (clickedlbl.Name == lbl_analysedetails_menu_herstellungskosten.Name)
                     {
                         #region menu selected herstellungskosten
 
@@ -521,7 +521,7 @@ namespace folgekostenrechner.modules
                         #endregion
                     }
 
-                    if (selectedlbl_old.Name == lbl_analysedetails_menu_statischeanalyse.Name)
+                    if (clickedlbl.Name == lbl_analysedetails_menu_statischeanalyse.Name)
                     {
                         #region menu selected statische analyse
 
@@ -584,7 +584,7 @@ namespace folgekostenrechner.modules
 
                         #endregion
                     }
-                    if (selectedlbl_old.Name == lbl_analysedetails_menu_dynamischeanalyse.Name)
+                    if (clickedlbl.Name == lbl_analysedetails_menu_dynamischeanalyse.Name)
                     {
                         #region menu selected dynamische analyse
 
@@ -647,7 +647,7 @@ namespace folgekostenrechner.modules
 
                         #endregion
                     }
-                    if (selectedlbl_old.Name == lbl_analysedetails_menu_liquiditaetsrechnung.Name)
+                    if (clickedlbl.Name == lbl_analysedetails_menu_liquiditaetsrechnung.Name)
                     {
                         #region menu selected liquiditätsrechnung
 
@@ -710,7 +710,7 @@ namespace folgekostenrechner.modules
 
                         #endregion
                     }
-                    if (selectedlbl_old.Name == lbl_analysedetails_menu_baulandkalkulation.Name)
+                    if (clickedlbl.Name == lbl_analysedetails_menu_baulandkalkulation.Name)
                     {
                         #region menu selected baulandkalkulation
 
@@ -745,7 +745,7 @@ namespace folgekostenrechner.modules
                 }
 
                 // After forwarded orientationlist changes
-                lbl_inv_analysedetails_selected.Content = selectedlbl_old.Name;
+                lbl_inv_analysedetails_selected.Content = clickedlbl.Name;
                 // Newly shown grids would otherwise keep their own old offset instead of matching
                 // the orientation list.
                 synchronizescroll(scrvw_orientierungsleiste);

@@ -25,7 +25,7 @@ namespace folgekostenrechner.modules
 	/// </summary>
 	public partial class modul_analyse : UserControl
 	{
-        #region temporaerer Backlog: Darstellung der Daten in einem Liste von Rows (enthält wiederum eine Liste von Fields). Die Liste von DataRows (von DataTable) kann die Darstellung im DataGrid ansteuern.
+        #region Darstellung der Daten in einem Liste von Rows (enthält wiederum eine Liste von Fields). Die Liste von DataRows (von DataTable) kann die Darstellung im DataGrid ansteuern.
 
         /// <summary>
         /// Appends rowcount new rows, each holding colcount fields, unless dl already holds exactly
@@ -125,7 +125,7 @@ namespace folgekostenrechner.modules
 				usrctrl_analysedetails.img_btn_szenario_b.Style = img_btn_szenario_b_style;
 				usrctrl_analysedetails.img_btn_szenario_c.Style = img_btn_szenario_c_style;
 
-				// aktuelles szenario in die details zeitviti schreiben
+				// aktuelles szenario in die details schreiben
 				usrctrl_analysedetails.temp_selectedszenario = "a";
 				// The title text, the selected scenario on the details control and the shared
 				// selection in diagramdata are all set together so they always name the same
@@ -156,7 +156,7 @@ namespace folgekostenrechner.modules
 				usrctrl_analysedetails.img_btn_szenario_b.Style = img_btn_szenario_b_active_style;
 				usrctrl_analysedetails.img_btn_szenario_c.Style = img_btn_szenario_c_style;
 
-				// aktuelles szenario in die details zeitviti schreiben
+				// aktuelles szenario in die details schreiben
 				usrctrl_analysedetails.temp_selectedszenario = "b";
 				usrctrl_analysedetails.lbl_analysedetails_maintitle.Content = "SZENARIO B DETAILS";
 
@@ -181,7 +181,7 @@ namespace folgekostenrechner.modules
 				usrctrl_analysedetails.img_btn_szenario_b.Style = img_btn_szenario_b_style;
 				usrctrl_analysedetails.img_btn_szenario_c.Style = img_btn_szenario_c_active_style;
 
-				// aktuelles szenario in die details zeitviti schreiben
+				// aktuelles szenario in die details schreiben
 				usrctrl_analysedetails.temp_selectedszenario = "c";
 				usrctrl_analysedetails.lbl_analysedetails_maintitle.Content = "SZENARIO C DETAILS";
 
