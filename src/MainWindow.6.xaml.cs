@@ -132,12 +132,12 @@ namespace folgekostenrechner
             }
 
             //Math.Round(0.749)=1, Math.Round(inhalt)=1.000
-            double result = In / inhalt_round; //0.749/1   -749/-1
+            double quotient = In / inhalt_round; //0.749/1   -749/-1
             try
             {
                 if (In == 0) //数字が0だったらそれを返す
                 { ergebnis = "0"; }
-                else if (result != 1) //数字が四捨五入の時に捨てられて少数以下になった場合
+                else if (quotient != 1) //数字が四捨五入の時に捨てられて少数以下になった場合
                 {
                     string zusatz = "";
                     // For magnitudes below 1, the format "#,0.##" already prints a leading 0. This
@@ -191,17 +191,17 @@ namespace folgekostenrechner
                 if (quellenjahr == 0) { quellenjahr = startjahr; }
                 // The year difference uses the current clock, so the same stored value shows
                 // larger figures each new year. A source year in the future deflates the value.
-                double delteajahr = startjahr - quellenjahr;
+                double deltajahr = startjahr - quellenjahr;
                 double intern_inflationsrate_div = suggestdata.intern_inflationsrate / 100;
                 // The rate is compounded per year. At 2 % with a value of 100 from three years
                 // back: 100 × 1.02³ ≈ 106.12.
-                double extern_value = wert * Math.Pow(1 + intern_inflationsrate_div, delteajahr);
+                double wert_inflationiert = wert * Math.Pow(1 + intern_inflationsrate_div, deltajahr);
 
                 string ausgabebehandlung;
                 // ganzzahligdarstellen chooses between whole-number output and up to two decimals,
                 // both using the culture's group separator.
-                if (ganzzahligdarstellen) { ausgabebehandlung = extern_value.ToString("#,0"); }
-                else                      { ausgabebehandlung = extern_value.ToString("#,0.##"); }
+                if (ganzzahligdarstellen) { ausgabebehandlung = wert_inflationiert.ToString("#,0"); }
+                else                      { ausgabebehandlung = wert_inflationiert.ToString("#,0.##"); }
                 inhalt = ausgabebehandlung + " " + einheit;
                 return inhalt;
             }
@@ -371,14 +371,14 @@ namespace folgekostenrechner
                     }
 
                     //indexposition alte selection in menu
-                    int pos_Labactive = Array.IndexOf(arrlbltops, label_altes_menu);
-                    double sub_to_active = arrlblmenu[pos_Labactive].Length - 1;
+                    int pos_altes_menu = Array.IndexOf(arrlbltops, label_altes_menu);
+                    double anzahl_sub_alt = arrlblmenu[pos_altes_menu].Length - 1;
 
                     //main
-                    double price_actual_height = label_altes_menu.ActualHeight;
+                    double hoehe_altes_menu = label_altes_menu.ActualHeight;
                     // This is the height the labels below were pushed down when this submenu
                     // opened, and it matches the value used when opening.
-                    double startwert_Y = price_actual_height * sub_heightfactor * sub_to_active;
+                    double startwert_Y = hoehe_altes_menu * sub_heightfactor * anzahl_sub_alt;
 
                     System.Windows.Media.Animation.DoubleAnimation aniTopDistance = new System.Windows.Media.Animation.DoubleAnimation();
                     aniTopDistance.From = startwert_Y;
@@ -400,40 +400,40 @@ namespace folgekostenrechner
                     // One shared transform is used for all the labels below, so they move as a
                     // block. Assigning a new transform replaces the one left over from the last
                     // opening.
-                    System.Windows.Media.TranslateTransform aniTranceLable = new System.Windows.Media.TranslateTransform();
+                    System.Windows.Media.TranslateTransform aniTransformLabel = new System.Windows.Media.TranslateTransform();
 
-                    for (int i = pos_Labactive + 1; i <= 6; i++)
+                    for (int i = pos_altes_menu + 1; i <= 6; i++)
                     {
                         Label aniLabel = new Label();
                         aniLabel = arrlbltops[i];
 
-                        aniLabel.RenderTransform = aniTranceLable;
+                        aniLabel.RenderTransform = aniTransformLabel;
 
-                        aniTranceLable.BeginAnimation(TranslateTransform.YProperty, aniTopDistance);
+                        aniTransformLabel.BeginAnimation(TranslateTransform.YProperty, aniTopDistance);
                     }
 
                     //alte submenu ausblenden
-                    System.Windows.Media.Animation.ObjectAnimationUsingKeyFrames slowoject = new System.Windows.Media.Animation.ObjectAnimationUsingKeyFrames();
-                    slowoject.Duration = new Duration(TimeSpan.FromSeconds(0));
+                    System.Windows.Media.Animation.ObjectAnimationUsingKeyFrames ani_sub_ausblenden = new System.Windows.Media.Animation.ObjectAnimationUsingKeyFrames();
+                    ani_sub_ausblenden.Duration = new Duration(TimeSpan.FromSeconds(0));
                     if (label_aktives_menu.Name == this.lbl_Start.Name)
                     {
                         // When going to Start, the old submenu stays visible for one second while
                         // the labels slide up over the 0.5 second animation.
-                        slowoject.BeginTime = TimeSpan.FromSeconds(1);
+                        ani_sub_ausblenden.BeginTime = TimeSpan.FromSeconds(1);
                     }
 
-                    System.Windows.Media.Animation.DiscreteObjectKeyFrame slowobject_hidden = new System.Windows.Media.Animation.DiscreteObjectKeyFrame(Visibility.Hidden, (System.Windows.Media.Animation.KeyTime)TimeSpan.FromSeconds(0));
-                    slowoject.KeyFrames.Add(slowobject_hidden);
+                    System.Windows.Media.Animation.DiscreteObjectKeyFrame keyframe_hidden = new System.Windows.Media.Animation.DiscreteObjectKeyFrame(Visibility.Hidden, TimeSpan.FromSeconds(0));
+                    ani_sub_ausblenden.KeyFrames.Add(keyframe_hidden);
 
-                    Label sublblz = new Label();
+                    Label sublabel_alt = new Label();
 
                     // The loop starts at index 1 so that the top label, index 0, stays visible.
-                    for (int i = 1; i <= sub_to_active; i++)
+                    for (int i = 1; i <= anzahl_sub_alt; i++)
                     {
-                        sublblz = arrlblmenu[pos_Labactive][i];
+                        sublabel_alt = arrlblmenu[pos_altes_menu][i];
                         // Visibility is driven by an animation, and that overrides the local
                         // Visibility set further below until the animation is replaced.
-                        sublblz.BeginAnimation(Label.VisibilityProperty, slowoject);
+                        sublabel_alt.BeginAnimation(Label.VisibilityProperty, ani_sub_ausblenden);
                     }
                 }
 
@@ -449,22 +449,22 @@ namespace folgekostenrechner
                 {
 
                     //neue submenu einblenden
-                    System.Windows.Media.Animation.ObjectAnimationUsingKeyFrames slowojectiles = new System.Windows.Media.Animation.ObjectAnimationUsingKeyFrames();
-                    slowojectiles.Duration = new Duration(TimeSpan.FromSeconds(0));
+                    System.Windows.Media.Animation.ObjectAnimationUsingKeyFrames ani_sub_einblenden = new System.Windows.Media.Animation.ObjectAnimationUsingKeyFrames();
+                    ani_sub_einblenden.Duration = new Duration(TimeSpan.FromSeconds(0));
 
-                    System.Windows.Media.Animation.DiscreteObjectKeyFrame slowobjectiles_seen = new System.Windows.Media.Animation.DiscreteObjectKeyFrame(Visibility.Visible, (System.Windows.Media.Animation.KeyTime)TimeSpan.FromSeconds(0));
-                    slowojectiles.KeyFrames.Add(slowobjectiles_seen);
+                    System.Windows.Media.Animation.DiscreteObjectKeyFrame keyframe_visible = new System.Windows.Media.Animation.DiscreteObjectKeyFrame(Visibility.Visible, TimeSpan.FromSeconds(0));
+                    ani_sub_einblenden.KeyFrames.Add(keyframe_visible);
 
                     //indexposition selection in menu
                     int TopPos_Labactive = Array.IndexOf(arrlbltops, label_aktives_menu);
-                    double tel_to_active = arrlblmenu[TopPos_Labactive].Length - 1;
+                    double anzahl_sub_neu = arrlblmenu[TopPos_Labactive].Length - 1;
 
-                    Label sublblzlaz = new Label();
+                    Label sublabel_neu = new Label();
 
-                    for (int i = 1; i <= tel_to_active; i++)
+                    for (int i = 1; i <= anzahl_sub_neu; i++)
                     {
-                        sublblzlaz = arrlblmenu[TopPos_Labactive][i];
-                        sublblzlaz.BeginAnimation(Label.VisibilityProperty, slowojectiles);
+                        sublabel_neu = arrlblmenu[TopPos_Labactive][i];
+                        sublabel_neu.BeginAnimation(Label.VisibilityProperty, ani_sub_einblenden);
                     }
 
                     double menuabstandoben = label_aktives_menu.ActualHeight;
@@ -473,46 +473,46 @@ namespace folgekostenrechner
                     // TopPos 1 with height 20 gives -(30 + 4 × 20) = -110.
                     double menuabstandoben_steps = (30 + ((6 - TopPos_Labactive - 1) * menuabstandoben)) * -1;
 
-                    System.Windows.Media.Animation.DoubleAnimation anicloseTopDistance = new System.Windows.Media.Animation.DoubleAnimation();
-                    anicloseTopDistance.From = 0;
-                    anicloseTopDistance.To = menuabstandoben_steps;
+                    System.Windows.Media.Animation.DoubleAnimation aniOpenTopDistanceStart = new System.Windows.Media.Animation.DoubleAnimation();
+                    aniOpenTopDistanceStart.From = 0;
+                    aniOpenTopDistanceStart.To = menuabstandoben_steps;
                     // The duration is zero, so the submenu appears in place without visible
                     // motion. Only the labels below it slide.
-                    anicloseTopDistance.Duration = new Duration(TimeSpan.FromSeconds(0));
+                    aniOpenTopDistanceStart.Duration = new Duration(TimeSpan.FromSeconds(0));
 
-                    System.Windows.Media.TranslateTransform anicloseTranceLableStart = new System.Windows.Media.TranslateTransform();
+                    System.Windows.Media.TranslateTransform aniOpenTransformLabelStart = new System.Windows.Media.TranslateTransform();
 
-                    for (int i = 1; i <= tel_to_active; i++)
+                    for (int i = 1; i <= anzahl_sub_neu; i++)
                     {
-                        sublblzlaz = arrlblmenu[TopPos_Labactive][i];
-                        sublblzlaz.Visibility = Visibility.Visible;
-                        sublblzlaz.RenderTransform = anicloseTranceLableStart;
+                        sublabel_neu = arrlblmenu[TopPos_Labactive][i];
+                        sublabel_neu.Visibility = Visibility.Visible;
+                        sublabel_neu.RenderTransform = aniOpenTransformLabelStart;
 
-                        anicloseTranceLableStart.BeginAnimation(TranslateTransform.YProperty, anicloseTopDistance);
+                        aniOpenTransformLabelStart.BeginAnimation(TranslateTransform.YProperty, aniOpenTopDistanceStart);
                     }
 
                     // sub_heightfactor scales the label height for each submenu entry. Five
                     // entries at height 20 and factor 1 push the following labels down by 100.
-                    double startwert_Y = menuabstandoben * sub_heightfactor * tel_to_active;
+                    double startwert_Y = menuabstandoben * sub_heightfactor * anzahl_sub_neu;
 
-                    System.Windows.Media.Animation.DoubleAnimation anicloseTopDistancelupe = new System.Windows.Media.Animation.DoubleAnimation();
-                    anicloseTopDistancelupe.From = 0;
-                    anicloseTopDistancelupe.To = startwert_Y;
-                    anicloseTopDistancelupe.AccelerationRatio = 0.6;
-                    anicloseTopDistancelupe.DecelerationRatio = 0.4;
-                    anicloseTopDistancelupe.Duration = new Duration(TimeSpan.FromSeconds(0.5));
+                    System.Windows.Media.Animation.DoubleAnimation aniOpenTopDistance = new System.Windows.Media.Animation.DoubleAnimation();
+                    aniOpenTopDistance.From = 0;
+                    aniOpenTopDistance.To = startwert_Y;
+                    aniOpenTopDistance.AccelerationRatio = 0.6;
+                    aniOpenTopDistance.DecelerationRatio = 0.4;
+                    aniOpenTopDistance.Duration = new Duration(TimeSpan.FromSeconds(0.5));
 
-                    System.Windows.Media.TranslateTransform anicloseTranceLable = new System.Windows.Media.TranslateTransform();
+                    System.Windows.Media.TranslateTransform aniOpenTransformLabel = new System.Windows.Media.TranslateTransform();
 
                     // The start loop value uses the new menu's index, so the labels below the new
                     // menu move down, including the background.
                     for (int i = TopPos_Labactive + 1; i <= 6; i++)
                     {
-                        Label anicloseLabel = new Label();
-                        anicloseLabel = arrlbltops[i];
-                        anicloseLabel.RenderTransform = anicloseTranceLable;
+                        Label aniOpenLabel = new Label();
+                        aniOpenLabel = arrlbltops[i];
+                        aniOpenLabel.RenderTransform = aniOpenTransformLabel;
 
-                        anicloseTranceLable.BeginAnimation(TranslateTransform.YProperty, anicloseTopDistancelupe);
+                        aniOpenTransformLabel.BeginAnimation(TranslateTransform.YProperty, aniOpenTopDistance);
                     }
                 }
 

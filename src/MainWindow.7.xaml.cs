@@ -244,7 +244,7 @@ namespace folgekostenrechner
             }
 
           
-        } // navigiere_analyse
+        } // navigation_analyse
 
         /// <summary>
         /// Returns four flags, each true if at least one mandatory field of that module has exactly
@@ -735,56 +735,56 @@ namespace folgekostenrechner
                             // Both shares default to 0; for a variant name matching none of the
                             // four cases, all area is counted as green area (100 %) and no chart
                             // is shown.
-                            Double nniwneor_verkehrsflchen = 0;
-                            Double nniwneor_nettobauland = 0;
+                            Double anteil_verkehrsflaechen = 0;
+                            Double anteil_nettobauland = 0;
 
                             if (inputdata.entwicklungsvariante=="Innenentwicklung ohne Neuordnung")
                             {
                                 // The suggested shares are read as fractions of 1, as the
                                 // subtraction below relies on.
-                                nniwneor_nettobauland = ToDouble(suggestdata.innenentwicklungohneneuordnung_nettobauland);
-                                nniwneor_verkehrsflchen = ToDouble(suggestdata.innenentwicklungohneneuordnung_verkehrsflaechen);
+                                anteil_nettobauland = ToDouble(suggestdata.innenentwicklungohneneuordnung_nettobauland);
+                                anteil_verkehrsflaechen = ToDouble(suggestdata.innenentwicklungohneneuordnung_verkehrsflaechen);
                                 usrctr_inputvorschlaglabel.chart_flaechenverteilung_innenentwicklungohneneuordnung.Visibility = System.Windows.Visibility.Visible;
                             }
                             if (inputdata.entwicklungsvariante=="Innenentwicklung mit Neuordnung")
                             {
-                                nniwneor_nettobauland = ToDouble(suggestdata.innenentwicklungmitneuordnung_nettobauland);
-                                nniwneor_verkehrsflchen = ToDouble(suggestdata.innenentwicklungmitneuordnung_verkehrsflaechen);
+                                anteil_nettobauland = ToDouble(suggestdata.innenentwicklungmitneuordnung_nettobauland);
+                                anteil_verkehrsflaechen = ToDouble(suggestdata.innenentwicklungmitneuordnung_verkehrsflaechen);
                                 usrctr_inputvorschlaglabel.chart_flaechenverteilung_innenentwicklungmitneuordnung.Visibility = System.Windows.Visibility.Visible;
                             }
                             if (inputdata.entwicklungsvariante=="Siedlungsergänzung")
                             {
-                                nniwneor_nettobauland = ToDouble(suggestdata.siedlungsergaenzung_nettobauland);
-                                nniwneor_verkehrsflchen = ToDouble(suggestdata.siedlungsergaenzung_verkehrsflaechen);
+                                anteil_nettobauland = ToDouble(suggestdata.siedlungsergaenzung_nettobauland);
+                                anteil_verkehrsflaechen = ToDouble(suggestdata.siedlungsergaenzung_verkehrsflaechen);
                                 usrctr_inputvorschlaglabel.chart_flaechenverteilung_siedlungsergaenzung.Visibility = System.Windows.Visibility.Visible;
                             }
                             if (inputdata.entwicklungsvariante=="Neubaugebiet")
                             {
-                                nniwneor_nettobauland = ToDouble(suggestdata.neubaugebiet_nettobauland);
-                                nniwneor_verkehrsflchen = ToDouble(suggestdata.neubaugebiet_verkehrsflaechen);
+                                anteil_nettobauland = ToDouble(suggestdata.neubaugebiet_nettobauland);
+                                anteil_verkehrsflaechen = ToDouble(suggestdata.neubaugebiet_verkehrsflaechen);
                                 usrctr_inputvorschlaglabel.chart_flaechenverteilung_neubaugebiet.Visibility = System.Windows.Visibility.Visible;
                             }
                 
                             
                             // Green area is what remains of 1; for example net 0.7 and traffic 0.2
                             // leave 0.1.
-                            Double nniwneor_gruenflaechen = 1 - nniwneor_nettobauland - nniwneor_verkehrsflchen; // als Restmenge übrig
+                            Double anteil_gruenflaechen = 1 - anteil_nettobauland - anteil_verkehrsflaechen; // als Restmenge übrig
                             
                             // gesamte Flächengröße
-                            Double tga = ToDouble(inputdata.bruttobauland);
-                            Double tgg = tga * nniwneor_nettobauland;
-                            Double tvv = tga * nniwneor_verkehrsflchen;
+                            Double flaeche_brutto = ToDouble(inputdata.bruttobauland);
+                            Double flaeche_netto = flaeche_brutto * anteil_nettobauland;
+                            Double flaeche_verkehr = flaeche_brutto * anteil_verkehrsflaechen;
                             // Green area is computed as what remains in hectares, so the three
-                            // areas always add up to tga; with tga 5 and the shares above, 3.5 +
-                            // 1.0 + 0.5 = 5 ha.
-                            Double tvg = tga - tgg - tvv;
+                            // areas always add up to flaeche_brutto; with flaeche_brutto 5 and the
+                            // shares above, 3.5 + 1.0 + 0.5 = 5 ha.
+                            Double flaeche_gruen = flaeche_brutto - flaeche_netto - flaeche_verkehr;
 
                             // Angaben in TextBlocks Anzeigen
-                            usrctr_inputvorschlaglabel.txt_nettobauland.Text = tgg.ToString("0.000") + " ha  (" + Math.Round(nniwneor_nettobauland * 100) + " %)";
+                            usrctr_inputvorschlaglabel.txt_nettobauland.Text = flaeche_netto.ToString("0.000") + " ha  (" + Math.Round(anteil_nettobauland * 100) + " %)";
 
 
-                            usrctr_inputvorschlaglabel.txt_verkehrsflaechen.Text = tvv.ToString("0.000") + " ha  (" + Math.Round(nniwneor_verkehrsflchen * 100) + " %)";
-                            usrctr_inputvorschlaglabel.txt_gruenflaechen.Text = tvg.ToString("0.000") + " ha  (" + Math.Round(nniwneor_gruenflaechen * 100) + " %)";
+                            usrctr_inputvorschlaglabel.txt_verkehrsflaechen.Text = flaeche_verkehr.ToString("0.000") + " ha  (" + Math.Round(anteil_verkehrsflaechen * 100) + " %)";
+                            usrctr_inputvorschlaglabel.txt_gruenflaechen.Text = flaeche_gruen.ToString("0.000") + " ha  (" + Math.Round(anteil_gruenflaechen * 100) + " %)";
                             usrctr_inputvorschlaglabel.txt_diagramm_quelle.Text = "Quelle: Fokos bw, 2012";
 
 
