@@ -313,38 +313,38 @@ namespace folgekostenrechner.modules
                     }
                 }
                 
-                // a is the line width of the capacity and demand lines. b is the alpha (200 of
-                // 255) that makes the free and shortage areas slightly translucent.
-                int a, b;
-                a = 3;
-                b = 200;
+                // The line width of the capacity and demand lines, and the alpha (200 of 255) that
+                // makes the free and shortage areas slightly translucent.
+                int linienbreite, alpha;
+                linienbreite = 3;
+                alpha = 200;
                 charseries[0].Color = colors_galbevik[2];
-                charseries[0].BorderWidth = a;
+                charseries[0].BorderWidth = linienbreite;
                 charseries[1].Color = colors_galbevik[13];
-                charseries[1].BorderWidth = a;
+                charseries[1].BorderWidth = linienbreite;
                 charseries[1].BorderDashStyle = ChartDashStyle.Dash;
                 // Transparent, so only the stacked areas above it show.
                 charseries[2].Color = Color.Transparent;
-                charseries[3].Color = Color.FromArgb(b, (int)colors_galbevik[9].R, (int)colors_galbevik[9].G, (int)colors_galbevik[9].B);
-                charseries[4].Color = Color.FromArgb(b, (int)colors_galbevik[11].R, (int)colors_galbevik[11].G, (int)colors_galbevik[11].B);
+                charseries[3].Color = Color.FromArgb(alpha, colors_galbevik[9].R, colors_galbevik[9].G, colors_galbevik[9].B);
+                charseries[4].Color = Color.FromArgb(alpha, colors_galbevik[11].R, colors_galbevik[11].G, colors_galbevik[11].B);
 
                 charseries[5].Color = colors_galbevik[2];
-                charseries[5].BorderWidth = a;
+                charseries[5].BorderWidth = linienbreite;
                 charseries[6].Color = colors_galbevik[13];
-                charseries[6].BorderWidth = a;
+                charseries[6].BorderWidth = linienbreite;
                 charseries[6].BorderDashStyle = ChartDashStyle.Dash;
                 charseries[7].Color = Color.Transparent;
-                charseries[8].Color = Color.FromArgb(b, (int)colors_galbevik[9].R, (int)colors_galbevik[9].G, (int)colors_galbevik[9].B);
-                charseries[9].Color = Color.FromArgb(b, (int)colors_galbevik[11].R, (int)colors_galbevik[11].G, (int)colors_galbevik[11].B);
+                charseries[8].Color = Color.FromArgb(alpha, colors_galbevik[9].R, colors_galbevik[9].G, colors_galbevik[9].B);
+                charseries[9].Color = Color.FromArgb(alpha, colors_galbevik[11].R, colors_galbevik[11].G, colors_galbevik[11].B);
 
                 charseries[10].Color = colors_galbevik[2];
-                charseries[10].BorderWidth = a;
+                charseries[10].BorderWidth = linienbreite;
                 charseries[11].Color = colors_galbevik[13];
-                charseries[11].BorderWidth = a;
+                charseries[11].BorderWidth = linienbreite;
                 charseries[11].BorderDashStyle = ChartDashStyle.Dash;
                 charseries[12].Color = Color.Transparent;
-                charseries[13].Color = Color.FromArgb(b, (int)colors_galbevik[9].R, (int)colors_galbevik[9].G, (int)colors_galbevik[9].B);
-                charseries[14].Color = Color.FromArgb(b, (int)colors_galbevik[11].R, (int)colors_galbevik[11].G, (int)colors_galbevik[11].B);
+                charseries[13].Color = Color.FromArgb(alpha, colors_galbevik[9].R, colors_galbevik[9].G, colors_galbevik[9].B);
+                charseries[14].Color = Color.FromArgb(alpha, colors_galbevik[11].R, colors_galbevik[11].G, colors_galbevik[11].B);
                 
             }
             #endregion
