@@ -139,21 +139,18 @@ namespace folgekostenrechner
                 { ergebnis = "0"; }
                 else if (quotient != 1) //数字が四捨五入の時に捨てられて少数以下になった場合
                 {
-                    string zusatz = "";
-                    // For magnitudes below 1, the format "#,0.##" already prints a leading 0. This
-                    // adds no second one, so 0.4 is printed as "0,4" under a German culture.
-                    if (In > -1 && In < 1)
-                        { zusatz = ""; }               //PRINT 4 --> 0.,4      PRINT 4.11 --> 0.,41
+                    // For magnitudes below 1, the format "#,0.##" already prints the leading 0, so
+                    // 0.4 is printed as "0,4" under a German culture.
                     if (In < 0) //NEGATIVE ZAHL
                     {
                         In = In * -1;                   //PRINT -4 --> - .,4    PRINT -4.11 --> - .,41
                         // The number is formatted with the current culture, and "##" keeps at most
                         // two decimals, so 4.116 is shown as "4,12".
-                        ergebnis = "- " + zusatz + In.ToString("#,0.##");
+                        ergebnis = "- " + In.ToString("#,0.##");
                     }
 
                     else
-                    { ergebnis = zusatz + In.ToString("#,0.##"); }
+                    { ergebnis = In.ToString("#,0.##"); }
                     
                 }
                 else if (In < 0) //NEGATIVE ZAHL
